@@ -1,0 +1,179 @@
+using UnityEngine;
+using Boo.Lang;
+using System;
+[Serializable]
+public class collisionss : MonoBehaviour {
+	public GUIStyle score;
+	public GameObject obj1;
+	public GameObject obj2;
+	public GameObject obj3;
+	public GameObject obj4;
+	public GameObject obj5;
+	public GameObject obj6;
+	public GameObject obj7;
+	public GameObject obj8;
+	public GameObject obj9;
+	public GameObject obj10;
+	public int a1;
+	public int a2;
+	public int a3;
+	public int a4;
+	public int a5;
+	public int a6;
+	public int a7;
+	public int a8;
+	public int a9;
+	public int a10;
+	/// <summary>
+	/// Static so the total is shared; Start resets it to zero on each scene load.
+	/// </summary>
+	public static int n;
+	public GUISkin abc;
+	public  virtual void Start () {
+		obj1 = GameObject.Find("obj1");
+		obj2 = GameObject.Find("obj2");
+		obj3 = GameObject.Find("obj3");
+		obj4 = GameObject.Find("obj4");
+		obj5 = GameObject.Find("obj5");
+		obj6 = GameObject.Find("obj6");
+		obj7 = GameObject.Find("obj7");
+		obj8 = GameObject.Find("obj8");
+		obj9 = GameObject.Find("obj9");
+		obj10 = GameObject.Find("obj10");
+		a1 = 0;
+		a2 = 0;
+		a3 = 0;
+		a4 = 0;
+		a5 = 0;
+		a6 = 0;
+		a7 = 0;
+		a8 = 0;
+		a9 = 0;
+		a10 = 0;
+		n = 0;
+		
+		
+	}
+	
+	public  virtual void Update () {
+	}
+	
+	public  virtual void OnCollisionEnter ( Collision col   ){
+		
+		// Deactivating the piece keeps it from scoring again, so each piece scores at most ten.
+		if ( col.gameObject.name == "obj1" ){
+			obj1.active = false;
+			a1 = a1 + 10;
+			Debug.Log ("score" + a1);
+		} 
+		else
+		{
+			Debug.Log ("score" + a1);
+		}
+		
+		if ( col.gameObject.name == "obj2" ){
+			obj2.active = false;
+			a2 = a2 + 10;
+			Debug.Log ("score" + a2);
+		} 
+		else
+		{
+			Debug.Log ("score" + a2);
+		}
+		
+		if ( col.gameObject.name == "obj3" ){
+			obj3.active = false;
+			a3 = a3 + 10;
+			Debug.Log ("score" + a3);
+		} 
+		else
+		{
+			Debug.Log ("score" + a3);
+		}
+		
+		if ( col.gameObject.name == "obj4" ){
+			obj4.active = false;
+			a4 = a4 + 10;
+			Debug.Log ("score" + a4);
+		} 
+		else
+		{
+			Debug.Log ("score" + a4);
+		}
+		
+		if ( col.gameObject.name == "obj5" ){
+			obj5.active = false;
+			a5 = a5 + 10;
+			Debug.Log ("score" + a5);
+		} 
+		else
+		{
+			Debug.Log ("score" + a5);
+		}
+		
+		if ( col.gameObject.name == "obj6" ){
+			obj6.active = false;
+			a6 = a6 + 10;
+			Debug.Log ("score" + a6);
+		} 
+		else
+		{
+			Debug.Log ("score" + a6);
+		}
+		
+		if ( col.gameObject.name == "obj7" ){
+			obj7.active = false;
+			a7 = a7 + 10;
+			Debug.Log ("score" + a7);
+		} 
+		else
+		{
+			Debug.Log ("score" + a7);
+		}
+		
+		if ( col.gameObject.name == "obj8" ){
+			obj8.active = false;
+			a8 = a8 + 10;
+			Debug.Log ("score" + a8);
+		} 
+		else
+		{
+			Debug.Log ("score" + a8);
+		}
+		
+		if ( col.gameObject.name == "obj9" ){
+			obj9.active = false;
+			a9 = a9 + 10;
+			Debug.Log ("score" + a9);
+		} 
+		else
+		{
+			Debug.Log ("score" + a9);
+		}
+		
+		if ( col.gameObject.name == "obj10" ){
+			obj10.active = false;
+			a10 = a10 + 10;
+			Debug.Log ("score" + a10);
+		} 
+		else
+		{
+			Debug.Log ("score" + a10);
+		}
+		// The sum is recomputed after every contact, so with three pieces hit n is 30; max is 100.
+		n = a1 + a2 + a3 + a4 + a5 + a6 + a7 + a8 + a9 + a10;
+		Debug.Log ("score" + n);
+	}
+	
+	public virtual void OnGUI()
+	{
+		if (timer.progressbar == true)
+		{
+			GUI.skin = abc;
+			// Positions are screen fractions: x at 74.5% of width, y at 5% of height.
+			GUI.Label(new Rect(Screen.width/2 * 1.49f, Screen.height /2 * 0.1f, Screen.width /2 * 0.1f, Screen.height /2 * 0.2f),"Score  " + n , score);
+		}
+	}
+
+	public virtual void Main () {}
+}

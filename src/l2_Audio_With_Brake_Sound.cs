@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class l2_audio_with_brake_sound : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool brake_audio_bool = false;
+	public virtual void Start()
+	{
+		brake_audio_bool = false;
+	}
+	/// <summary>
+	/// Polled every frame; the isPlaying check keeps the clip from restarting each frame.
+	/// </summary>
+	public virtual void Update()
+	{
+		if(brake_audio_bool == true)
+		{
+			if(!audio.isPlaying) audio.Play();
+		}
+		else if(audio.isPlaying) audio.Stop();
+	}
+}

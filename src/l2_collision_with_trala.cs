@@ -1,0 +1,47 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class l2_collision_with_trala : MonoBehaviour
+{
+	public WheelScriptAndroid WheelScriptAndroid;
+	
+	public l2_collision_with_trala ()
+	{
+	}
+	
+	public virtual void  Start ()
+	{
+		this.WheelScriptAndroid = (WheelScriptAndroid) ((GameObject)this.gameObject).GetComponent("WheelScriptAndroid");
+	}
+	
+	public virtual void  Update ()
+	{
+	}
+	
+	/// <summary>
+	/// Enter and Stay both set the block so it remains on while touching stop_point; only Exit
+	/// clears it.
+	/// </summary>
+	public virtual void  OnCollisionEnter (Collision collisionInfo)
+	{
+		if (collisionInfo.gameObject.name == "stop_point")
+			WheelScriptAndroid.back_block = true;
+	}
+	
+	public virtual void  OnCollisionStay (Collision collisionInfo)
+	{
+		if (collisionInfo.gameObject.name == "stop_point")
+			WheelScriptAndroid.back_block = true;
+	}
+	
+	public virtual void  OnCollisionExit (Collision collisionInfo)
+	{
+		if (collisionInfo.gameObject.name == "stop_point")
+			WheelScriptAndroid.back_block = false;
+	}
+	
+	public virtual void  Main ()
+	{
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Touching any of the three named surfaces freezes this object's own rigidbody and hides obj6.
+/// obj6 is found by name in Start, so it must be active then.
+/// </summary>
+[Serializable]
+public class l2_obj6_col : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		obj6 = GameObject.Find("obj6");
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnCollisionEnter(Collision col)
+	{
+		if (((UnityEngine.Object)col.gameObject).name == "polySurface74")
+		{
+			UnityEngine.Debug.Log("Nazimaaaa.....");
+			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj6.active = false;
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "polySurface76")
+		{
+			UnityEngine.Debug.Log("Nazimaaaa.....");
+			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj6.active = false;
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "polySurface79")
+		{
+			UnityEngine.Debug.Log("Nazimaaaa.....");
+			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj6.active = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	public l2_obj6_col()
+	{
+	}
+
+	public GameObject obj6;
+}

@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Touching any of the three named surfaces freezes this object's own rigidbody and hides obj7.
+/// obj7 is found by name in Start, so it must be active then.
+/// </summary>
+[Serializable]
+public class l2_obj7_col : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		obj7 = GameObject.Find("obj7");
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnCollisionEnter(Collision col)
+	{
+		if (((UnityEngine.Object)col.gameObject).name == "polySurface74")
+		{
+			UnityEngine.Debug.Log("Nazimaaaa.....");
+			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj7.active = false;
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "polySurface76")
+		{
+			UnityEngine.Debug.Log("Nazimaaaa.....");
+			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj7.active = false;
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "polySurface79")
+		{
+			UnityEngine.Debug.Log("Nazimaaaa.....");
+			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj7.active = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	public l2_obj7_col()
+	{
+	}
+
+	public GameObject obj7;
+}

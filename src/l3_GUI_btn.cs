@@ -1,0 +1,108 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+/// <summary>
+/// Shows pressed or released gas/brake textures from touch state, and once last is set freezes the
+/// car and turns off input.
+/// </summary>
+[Serializable]
+public class l3_GUI_btn : MonoBehaviour
+{
+	public GUITexture gass;
+
+	public GUITexture brack;
+
+	public GUITexture gass_down;
+
+	public GUITexture brack_down;
+
+	[NonSerialized]
+	public static bool gass_bool;
+
+	[NonSerialized]
+	public static bool brack_bool;
+
+	[NonSerialized]
+	public static bool last;
+
+	public virtual void Start()
+	{
+		gass_bool = false;
+		brack_bool = false;
+		l3_particlesystem.particle = false;
+	}
+
+	public virtual void Update()
+	{
+		if (Input.GetKeyDown(KeyCode.Escape))
+		{
+			Application.LoadLevel("menu");
+		}
+		if (!last)
+		{
+			if (!gass_bool)
+			{
+				// Swaps which texture is visible every frame; the static flags may also be set
+				// from other scripts.
+				Debug.Log("KKKKKKKiiiiiiiiiiiiiiiiiirrrrrrrrrrrrrrrrrrrrrrroooooooooooooooooooooo");
+				((Component)gass_down).active = false;
+				((Component)gass).active = true;
+			}
+			else
+			{
+				((Component)gass).active = false;
+				((Component)gass_down).active = true;
+			}
+			if (!brack_bool)
+			{
+				Debug.Log("KKKKKKKiiiiiiiiiiiiiiiiiirrrrrrrrrrrrrrrrrrrrrrroooooooooooooooooooooo");
+				((Component)brack_down).active = false;
+				((Component)brack).active = true;
+			}
+			else
+			{
+				((Component)brack).active = false;
+				((Component)brack_down).active = true;
+			}
+			int i = 0;
+			Touch[] array = Input.touches;
+			for (int length = ((System.Array)array).Length; i < length; i++)
+			{
+				// Only a Stationary touch counts as a press, so a finger that is still moving does
+				// not set the flag.
+				if (array[i].phase == TouchPhase.Stationary && ((GUIElement)gass).HitTest((Vector3)array[i].position))
+				{
+					gass_bool = true;
+				}
+				else if (array[i].phase == TouchPhase.Ended && gass_down != null)
+				{
+					gass_bool = false;
+				}
+				if (array[i].phase == TouchPhase.Stationary && ((GUIElement)brack).HitTest((Vector3)array[i].position))
+				{
+					brack_bool = true;
+				}
+				else if (array[i].phase == TouchPhase.Ended && brack_down != null)
+				{
+					brack_bool = false;
+				}
+			}
+		}
+		else
+		{
+			gass_bool = false;
+			brack_bool = false;
+			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			// Particles start only after the timer's progress bar has been turned off.
+			if (!l3_timer.progressbar)
+			{
+				l3_particlesystem.particle = true;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+/// <summary>
+/// Keeps the camera level with the player car in x and 7 units above it in y; z and rotation are
+/// left unchanged.
+/// </summary>
+[Serializable]
+public class l3_cameraMove : MonoBehaviour
+{
+	public float smooth = 1.5f;
+
+	private Transform player;
+
+	private Vector3 relCameraPos;
+
+	private float relCameraPosMag;
+
+	private Vector3 newPos;
+
+	[NonSerialized]
+	public static bool SmoothLookAt_stop;
+
+	public virtual void Awake()
+	{
+		SmoothLookAt_stop = false;
+		// Requires an object named "player car" in the scene; Find would return null otherwise and
+		// the transform access would throw.
+		player = GameObject.Find("player car").transform;
+		relCameraPos = ((Component)this).transform.position - player.position;
+		// Ray length for ViewingPosCheck, kept 0.5 short of the start offset so the ray ends just
+		// before the car.
+		relCameraPosMag = relCameraPos.magnitude - 0.5f;
+	}
+
+	public virtual void Update()
+	{
+		float x = ((Component)player).transform.position.x;
+		Vector3 position = ((Component)this).transform.position;
+		position.x = x;
+		((Component)this).transform.position = position;
+		float y = ((Component)player).transform.position.y + 7f;
+		Vector3 position2 = ((Component)this).transform.position;
+		position2.y = y;
+		((Component)this).transform.position = position2;
+	}
+
+	public virtual bool ViewingPosCheck(Vector3 checkPos)
+	{
+		RaycastHit hitInfo = default(RaycastHit);
+		int result;
+		// Fails only when the ray hits something other than the player; on success newPos is set
+		// to checkPos.
+		if (Physics.Raycast(checkPos, player.position - checkPos, out hitInfo, relCameraPosMag) && ((UnityEngine.Object)hitInfo.transform != (UnityEngine.Object)player))
+		{
+			result = 0;
+		}
+		else
+		{
+			newPos = checkPos;
+			result = 1;
+		}
+		return result != 0;
+	}
+
+	public virtual void SmoothLookAt()
+	{
+		Vector3 vector = player.position - ((Component)this).transform.position;
+		Quaternion quaternion = Quaternion.LookRotation(vector, Vector3.up);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

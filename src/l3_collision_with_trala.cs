@@ -1,0 +1,54 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+/// <summary>
+/// Keeps WheelScriptAndroid.back_block true while in contact with stop_point and clears it when
+/// contact ends.
+/// </summary>
+[Serializable]
+public class l3_collision_with_trala : MonoBehaviour
+{
+	public WheelScriptAndroid WheelScriptAndroid;
+
+	public virtual void Start()
+	{
+		// WheelScriptAndroid must be on the same object, or the collision handlers throw.
+		WheelScriptAndroid = (WheelScriptAndroid)((Component)this).gameObject.GetComponent("WheelScriptAndroid");
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnCollisionEnter(Collision collisionInfo)
+	{
+		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
+		{
+			WheelScriptAndroid.back_block = true;
+		}
+	}
+
+	/// <summary>
+	/// Setting it again on Stay covers contacts that began before this script was enabled.
+	/// </summary>
+	public virtual void OnCollisionStay(Collision collisionInfo)
+	{
+		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
+		{
+			WheelScriptAndroid.back_block = true;
+		}
+	}
+
+	public virtual void OnCollisionExit(Collision collisionInfo)
+	{
+		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
+		{
+			WheelScriptAndroid.back_block = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

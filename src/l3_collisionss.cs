@@ -1,0 +1,221 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+/// <summary>
+/// Each pickup objN hit hides it and adds 10 to aN; n, the sum, is the static score the end screen
+/// reads.
+/// </summary>
+[Serializable]
+public class l3_collisionss : MonoBehaviour
+{
+	public GUIStyle score;
+
+	public GameObject obj1;
+
+	public GameObject obj2;
+
+	public GameObject obj3;
+
+	public GameObject obj4;
+
+	public GameObject obj5;
+
+	public GameObject obj6;
+
+	public GameObject obj7;
+
+	public GameObject obj8;
+
+	public GameObject obj9;
+
+	public GameObject obj10;
+
+	public int a1;
+
+	public int a2;
+
+	public int a3;
+
+	public int a4;
+
+	public int a5;
+
+	public int a6;
+
+	public int a7;
+
+	public int a8;
+
+	public int a9;
+
+	public int a10;
+
+	[NonSerialized]
+	public static int n;
+
+	public GUISkin abc;
+
+	public virtual void Start()
+	{
+		obj1 = GameObject.Find("obj1");
+		obj2 = GameObject.Find("obj2");
+		obj3 = GameObject.Find("obj3");
+		obj4 = GameObject.Find("obj4");
+		obj5 = GameObject.Find("obj5");
+		obj6 = GameObject.Find("obj6");
+		obj7 = GameObject.Find("obj7");
+		obj8 = GameObject.Find("obj8");
+		obj9 = GameObject.Find("obj9");
+		obj10 = GameObject.Find("obj10");
+		a1 = 0;
+		a2 = 0;
+		a3 = 0;
+		a4 = 0;
+		a5 = 0;
+		a6 = 0;
+		a7 = 0;
+		a8 = 0;
+		a9 = 0;
+		a10 = 0;
+		// Statics keep their value across scene loads, so the score is reset here on each level
+		// start.
+		n = 0;
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnCollisionEnter(Collision col)
+	{
+		if (((UnityEngine.Object)col.gameObject).name == "obj1")
+		{
+			// The object is deactivated, so a pickup can be collected only once.
+			obj1.active = false;
+			a1 += 10;
+			Debug.Log("score" + a1);
+		}
+		else
+		{
+			a1 = a1;
+			Debug.Log("score" + a1);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj2")
+		{
+			obj2.active = false;
+			a2 += 10;
+			Debug.Log("score" + a2);
+		}
+		else
+		{
+			a2 = a2;
+			Debug.Log("score" + a2);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj3")
+		{
+			obj3.active = false;
+			a3 += 10;
+			Debug.Log("score" + a3);
+		}
+		else
+		{
+			a3 = a3;
+			Debug.Log("score" + a3);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj4")
+		{
+			obj4.active = false;
+			a4 += 10;
+			Debug.Log("score" + a4);
+		}
+		else
+		{
+			a4 = a4;
+			Debug.Log("score" + a4);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj5")
+		{
+			obj5.active = false;
+			a5 += 10;
+			Debug.Log("score" + a5);
+		}
+		else
+		{
+			a5 = a5;
+			Debug.Log("score" + a5);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj6")
+		{
+			obj6.active = false;
+			a6 += 10;
+			Debug.Log("score" + a6);
+		}
+		else
+		{
+			a6 = a6;
+			Debug.Log("score" + a6);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj7")
+		{
+			obj7.active = false;
+			a7 += 10;
+			Debug.Log("score" + a7);
+		}
+		else
+		{
+			a7 = a7;
+			Debug.Log("score" + a7);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj8")
+		{
+			obj8.active = false;
+			a8 += 10;
+			Debug.Log("score" + a8);
+		}
+		else
+		{
+			a8 = a8;
+			Debug.Log("score" + a8);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj9")
+		{
+			obj9.active = false;
+			a9 += 10;
+			Debug.Log("score" + a9);
+		}
+		else
+		{
+			a9 = a9;
+			Debug.Log("score" + a9);
+		}
+		if (((UnityEngine.Object)col.gameObject).name == "obj10")
+		{
+			obj10.active = false;
+			a10 += 10;
+			Debug.Log("score" + a10);
+		}
+		else
+		{
+			a10 = a10;
+			Debug.Log("score" + a10);
+		}
+		// Totals are recomputed after every collision, e.g. three pickups give 30.
+		n = a1 + a2 + a3 + a4 + a5 + a6 + a7 + a8 + a9 + a10;
+		Debug.Log("score" + n);
+	}
+
+	public virtual void OnGUI()
+	{
+		// Score is shown only while the timer's progressbar flag is set.
+		if (l3_timer.progressbar)
+		{
+			GUI.skin = abc;
+			GUI.Label(new Rect(Screen.width / 2 * 1.49f, Screen.height / 2 * 0.1f, Screen.width / 2 * 0.1f, Screen.height / 2 * 0.2f), "Score   " + n, score);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

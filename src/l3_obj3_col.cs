@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Freezes cargo obj3 and hides it when it strikes either barrier mesh.
+/// </summary>
+public class l3_obj3_col : MonoBehaviour {
+	public GameObject obj3;
+	// Use this for initialization
+	void Start () 
+	{
+		obj3 = GameObject.Find("obj3");
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+	void OnCollisionEnter(Collision col)
+	{
+		
+		if (col.gameObject.name == "polySurface74")
+		{
+			
+			Debug.Log("Nazimaaaa.....");
+			// Freezing first stops the rigidbody from bouncing on for the frame before it is
+			// hidden.
+			rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj3.active =false;
+		}
+		
+		
+		if (col.gameObject.name == "polySurface79")
+		{
+			
+			Debug.Log("Nazimaaaa.....");
+			rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			obj3.active =false;
+		}
+	}
+}
