@@ -4,7 +4,7 @@ using System;
 [Serializable]
 public class l2_collision_with_trala : MonoBehaviour
 {
-	public WheelScriptAndroid WheelScriptAndroid;
+	public WheelScriptAndroid1 WheelScriptAndroid1;
 	
 	public l2_collision_with_trala ()
 	{
@@ -12,7 +12,7 @@ public class l2_collision_with_trala : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.WheelScriptAndroid = (WheelScriptAndroid) ((GameObject)this.gameObject).GetComponent("WheelScriptAndroid");
+		this.WheelScriptAndroid1 = (WheelScriptAndroid1) ((GameObject)this.gameObject).GetComponent("WheelScriptAndroid1");
 	}
 	
 	public virtual void  Update ()
@@ -26,19 +26,19 @@ public class l2_collision_with_trala : MonoBehaviour
 	public virtual void  OnCollisionEnter (Collision collisionInfo)
 	{
 		if (collisionInfo.gameObject.name == "stop_point")
-			WheelScriptAndroid.back_block = true;
+			WheelScriptAndroid1.back_block = true;
 	}
 	
 	public virtual void  OnCollisionStay (Collision collisionInfo)
 	{
 		if (collisionInfo.gameObject.name == "stop_point")
-			WheelScriptAndroid.back_block = true;
+			WheelScriptAndroid1.back_block = true;
 	}
 	
 	public virtual void  OnCollisionExit (Collision collisionInfo)
 	{
 		if (collisionInfo.gameObject.name == "stop_point")
-			WheelScriptAndroid.back_block = false;
+			WheelScriptAndroid1.back_block = false;
 	}
 	
 	public virtual void  Main ()

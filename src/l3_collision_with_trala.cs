@@ -3,18 +3,18 @@ using Boo.Lang;
 using UnityEngine;
 
 /// <summary>
-/// Keeps WheelScriptAndroid.back_block true while in contact with stop_point and clears it when
+/// Keeps WheelScriptAndroid2.back_block true while in contact with stop_point and clears it when
 /// contact ends.
 /// </summary>
 [Serializable]
 public class l3_collision_with_trala : MonoBehaviour
 {
-	public WheelScriptAndroid WheelScriptAndroid;
+	public WheelScriptAndroid2 WheelScriptAndroid2;
 
 	public virtual void Start()
 	{
-		// WheelScriptAndroid must be on the same object, or the collision handlers throw.
-		WheelScriptAndroid = (WheelScriptAndroid)((Component)this).gameObject.GetComponent("WheelScriptAndroid");
+		// WheelScriptAndroid2 must be on the same object, or the collision handlers throw.
+		WheelScriptAndroid2 = (WheelScriptAndroid2)((Component)this).gameObject.GetComponent("WheelScriptAndroid2");
 	}
 
 	public virtual void Update()
@@ -25,7 +25,7 @@ public class l3_collision_with_trala : MonoBehaviour
 	{
 		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
 		{
-			WheelScriptAndroid.back_block = true;
+			WheelScriptAndroid2.back_block = true;
 		}
 	}
 
@@ -36,7 +36,7 @@ public class l3_collision_with_trala : MonoBehaviour
 	{
 		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
 		{
-			WheelScriptAndroid.back_block = true;
+			WheelScriptAndroid2.back_block = true;
 		}
 	}
 
@@ -44,7 +44,7 @@ public class l3_collision_with_trala : MonoBehaviour
 	{
 		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
 		{
-			WheelScriptAndroid.back_block = false;
+			WheelScriptAndroid2.back_block = false;
 		}
 	}
 
