@@ -36,7 +36,7 @@ public static class Scenes
 		if (p == "l3_")
 		{
 			Scripts(truck, "stone_down");
-			Obj("player car", truck);
+			Obj("player car", truck).transform.position = truck.transform.position;
 		}
 		foreach (string w in new[] { "FL", "FR", "RL", "RR" })
 		{

@@ -117,11 +117,14 @@ namespace UnityEngine
 			Draw("Label", position, text);
 		}
 
-		/// <summary>True in the frame where the host's click falls inside the button.</summary>
+		/// <summary>True in the frame where the host's click falls inside it; the first such button uses the click up.</summary>
 		public static bool Button(Rect position, string text)
 		{
 			Rect onScreen = Draw("Button", position, text);
-			return Engine.click.HasValue && onScreen.Contains(Engine.click.Value);
+			if (!Engine.click.HasValue || !onScreen.Contains(Engine.click.Value))
+				return false;
+			Engine.click = null;
+			return true;
 		}
 
 		public static void DrawTexture(Rect position, Texture image)
