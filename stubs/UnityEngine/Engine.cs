@@ -35,9 +35,7 @@ namespace UnityEngine
 		static Vector2? nextClick;
 		static readonly List<Touch> nextTouches = new List<Touch>();
 		static readonly HashSet<KeyCode> nextKeys = new HashSet<KeyCode>();
-		static readonly List<Collision> nextContacts = new List<Collision>();
-		static readonly List<GameObject> contactOwners = new List<GameObject>();
-		static readonly List<string> contactMessages = new List<string>();
+		static readonly List<(GameObject owner, Collision collision, string message)> nextContacts = new List<(GameObject, Collision, string)>();
 		static readonly List<Routine> routines = new List<Routine>();
 		static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
 
@@ -59,15 +57,8 @@ namespace UnityEngine
 		/// <summary>A contact for the next frame: both objects get the message naming the other.</summary>
 		public static void Contact(GameObject a, GameObject b, string message)
 		{
-			QueueContact(a, b, message);
-			QueueContact(b, a, message);
-		}
-
-		static void QueueContact(GameObject owner, GameObject other, string message)
-		{
-			contactOwners.Add(owner);
-			nextContacts.Add(new Collision { gameObject = other });
-			contactMessages.Add(message);
+			nextContacts.Add((a, new Collision { gameObject = b }, message));
+			nextContacts.Add((b, new Collision { gameObject = a }, message));
 		}
 
 		/// <summary>Now: the old scene's objects and coroutines go, then Awake and Main run.</summary>
@@ -107,16 +98,12 @@ namespace UnityEngine
 					b.started = true;
 					Send(b, "Start");
 				}
-			Collision[] contacts = nextContacts.ToArray();
-			GameObject[] owners = contactOwners.ToArray();
-			string[] names = contactMessages.ToArray();
+			var contacts = nextContacts.ToArray();
 			nextContacts.Clear();
-			contactOwners.Clear();
-			contactMessages.Clear();
-			for (int i = 0; i < contacts.Length; i++)
-				if (owners[i].active && contacts[i].gameObject.active)
-					foreach (MonoBehaviour b in Behaviours(owners[i]))
-						Send(b, names[i], contacts[i]);
+			foreach (var contact in contacts)
+				if (contact.collision.gameObject.active)
+					foreach (MonoBehaviour b in Behaviours(contact.owner))
+						Send(b, contact.message, contact.collision);
 
 			foreach (MonoBehaviour b in Behaviours())
 				Send(b, "Update");
