@@ -193,7 +193,7 @@ public class LevelTests : Game
 			Assert.Equal(RigidbodyConstraints.FreezeAll, Get<Rigidbody>("obj" + (i + 1)).constraints);
 		}
 		Assert.True(Obj("obj10").active);
-		Assert.Equal(RigidbodyConstraints.None, Truck.constraints & RigidbodyConstraints.FreezePositionX);
+		Assert.Equal(Free, Truck.constraints);
 	}
 
 	[Theory]

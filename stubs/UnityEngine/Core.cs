@@ -8,7 +8,6 @@ namespace UnityEngine
 {
 	public enum KeyCode
 	{
-		None,
 		Escape,
 		Y
 	}
@@ -18,8 +17,7 @@ namespace UnityEngine
 		Began,
 		Moved,
 		Stationary,
-		Ended,
-		Canceled
+		Ended
 	}
 
 	public struct Touch
