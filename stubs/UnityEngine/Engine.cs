@@ -26,7 +26,7 @@ namespace UnityEngine
 		/// <summary>Exceptions the scripts threw; as in Unity they are logged and the frame goes on.</summary>
 		public static readonly List<Exception> errors = new List<Exception>();
 		public static bool quit;
-		public static int frameCount;
+		static int frameCount;
 		static double time;
 
 		internal static string pendingLevel;

@@ -38,7 +38,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		public readonly Transform transform;
-		public bool activeSelf = true;
+		bool activeSelf = true;
 
 		public GameObject(string name)
 		{
