@@ -20,14 +20,14 @@ public static class Player
 			Run(line, Console.Out);
 	}
 
-	/// <summary>One command: frames N, click X Y, touch NAME PHASE, key NAME, hit/stay/leave A B, rpm N, show.</summary>
+	/// <summary>One command: frames N, click X Y, touch NAME PHASE, key NAME, hit/stay/leave A B, rpm N, move NAME X Y Z, show.</summary>
 	public static void Run(string line, TextWriter screen)
 	{
 		List<string> words = Words(line);
 		if (words.Count == 0)
 			return;
 		string command = words[0] + " " + (words.Count - 1);
-		float x, y;
+		float x, y, z;
 		int n;
 		string missing = null;
 		GameObject a, b;
@@ -56,6 +56,8 @@ public static class Player
 				foreach (WheelCollider wheel in go.GetComponents(typeof(WheelCollider)))
 					wheel.rpm = x;
 		}
+		else if (command == "move 4" && (a = Named(words[1], ref missing)) != null && Number(words[2], out x) && Number(words[3], out y) && Number(words[4], out z))
+			a.transform.position = new Vector3(x, y, z);
 		else if (command == "show 0")
 			Show(screen);
 		else if (missing != null)
@@ -111,6 +113,8 @@ public static class Player
 					state += ((AudioSource)c).isPlaying ? " audio playing" : " audio stopped";
 				else if (c is ParticleSystem)
 					state += " particles " + ((ParticleSystem)c).particleCount;
+				else if (c is CarControleScript && ((CarControleScript)c).braked)
+					state += " braked";
 			}
 			screen.WriteLine(state);
 		}

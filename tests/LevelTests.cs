@@ -245,11 +245,7 @@ public class LevelTests : Game
 	public void The_camera_follows_the_truck_x_and_its_y_plus_7(string level, string press, string barriers)
 	{
 		Load(level);
-		Obj("dineshki gadi").transform.position = new Vector3(12, 3, 4);
-		Run("frames 1");
-		Assert.Equal(12, Obj("Main Camera").transform.position.x);
-		Assert.Equal(10, Obj("Main Camera").transform.position.y);
-		Assert.Equal(-30, Obj("Main Camera").transform.position.z);
+		Assert.Contains("\"Main Camera\" pos (25,11,-30)", Run("move " + Truck_ + " 25 4 3", "frames 1", "show"));
 	}
 
 	[Theory]
@@ -294,10 +290,11 @@ public class LevelTests : Game
 	{
 		Load("DemoAndroid");
 		Run("hit " + Truck_ + " Cube_col", "frames 1");
+		Run("click 500 640", "frames 1");
+		Assert.DoesNotContain(" braked", Run("show"));
 		Click("default", "Brake");
-		Assert.True(Get<CarControleScript>("dineshki gadi").braked);
+		Assert.Contains(" braked\n", Run("show"));
 		Load("DemoAndroid");
-		Run("key y", "frames 1");
-		Assert.True(Get<CarControleScript>("dineshki gadi").braked);
+		Assert.Contains(" braked\n", Run("key y", "frames 1", "show"));
 	}
 }
