@@ -85,13 +85,13 @@ public class l2_car_handle : MonoBehaviour
 			if (!(this.speed_up <= 50) && !(this.speed_up >= 60))
 				this.f_move_speed = 0.05F;
 			if (!(this.speed_up <= 60) && !(this.speed_up >= 70))
-				this.f_move_speed = 0.6F;
+				this.f_move_speed = 0.06F;
 			if (!(this.speed_up <= 70) && !(this.speed_up >= 80))
-				this.f_move_speed = 0.7F;
+				this.f_move_speed = 0.07F;
 			if (!(this.speed_up <= 80) && !(this.speed_up >= 90))
 				this.f_move_speed = 0.08F;
 			if (!(this.speed_up <= 90) && !(this.speed_up >= 100))
-				this.f_move_speed = 0.9F;
+				this.f_move_speed = 0.09F;
 		}
 		{
 			int i = 0;
@@ -119,8 +119,8 @@ public class l2_car_handle : MonoBehaviour
 				{
 					this.fff = true;
 					this.brakePower = 50;
-					// Brake torque goes to pTorus11 and pTorus44 only, and is never cleared when
-					// brakePower drops to 0, so once applied it stays on those wheels.
+					// Brake torque goes to pTorus11 and pTorus44 only, and is cleared when brakePower
+					// drops to 0.
 					this.pTorus11.brakeTorque = this.brakePower;
 					this.pTorus44.brakeTorque = this.brakePower;
 				}
@@ -129,6 +129,8 @@ public class l2_car_handle : MonoBehaviour
 				{
 					this.fff = false;
 					this.brakePower = 0;
+					this.pTorus11.brakeTorque = this.brakePower;
+					this.pTorus44.brakeTorque = this.brakePower;
 				}
 			}
 		}

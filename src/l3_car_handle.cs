@@ -122,11 +122,11 @@ public class l3_car_handle : MonoBehaviour
 			}
 			if (speed_up > 60f && !(speed_up >= 70f))
 			{
-				f_move_speed = 0.6f;
+				f_move_speed = 0.06f;
 			}
 			if (speed_up > 70f && !(speed_up >= 80f))
 			{
-				f_move_speed = 0.7f;
+				f_move_speed = 0.07f;
 			}
 			if (speed_up > 80f && !(speed_up >= 90f))
 			{
@@ -134,7 +134,7 @@ public class l3_car_handle : MonoBehaviour
 			}
 			if (speed_up > 90f && !(speed_up >= 100f))
 			{
-				f_move_speed = 0.9f;
+				f_move_speed = 0.09f;
 			}
 		}
 		int i = 0;
@@ -167,8 +167,10 @@ public class l3_car_handle : MonoBehaviour
 			else if (array[i].phase == TouchPhase.Ended && brack != null)
 			{
 				fff = false;
-				// Releasing sets brakePower to 0 but leaves the last brakeTorque on the colliders.
+				// Releasing sets brakePower to 0 and takes it off the braked colliders.
 				brakePower = 0f;
+				pTorus11.brakeTorque = brakePower;
+				pTorus44.brakeTorque = brakePower;
 			}
 		}
 		pTorus33.motorTorque = f_move_speed * (float)motorInputTouch;

@@ -261,12 +261,18 @@ public class LevelTests : Game
 		Assert.Equal(1, Wheel("pTorus55").motorTorque, 4);
 		Assert.True(Obj("pTorus1").transform.eulerAngles.z > 1);
 		Assert.Equal(Obj("pTorus1").transform.eulerAngles.z, Obj("pTorus5").transform.eulerAngles.z);
+		Run("frames 40");
+		Assert.Equal(3, Wheel("pTorus33").motorTorque, 4);
+		Run("frames 30");
+		Assert.Equal(4.5f, Wheel("pTorus33").motorTorque, 4);
 		Run("touch brack Stationary", "frames 1");
 		Assert.Equal(50, Wheel("pTorus11").brakeTorque);
 		Assert.Equal(50, Wheel("pTorus44").brakeTorque);
 		Assert.Equal(0, Wheel("pTorus33").brakeTorque);
 		Run("touch gass Ended", "frames 1");
 		Assert.Equal(0, Wheel("pTorus33").motorTorque);
+		Assert.Equal(0, Wheel("pTorus11").brakeTorque);
+		Assert.Equal(0, Wheel("pTorus44").brakeTorque);
 		Assert.DoesNotContain(Engine.drawn, d => d.text.StartsWith("hello"));
 	}
 
