@@ -17,6 +17,7 @@ public class l2_timer : MonoBehaviour
 	{
 		// The coroutine starts in Awake, before Start resets barDisplay. Its first wait is one
 		// second, so the reset happens first.
+		currentTime = allowedTime;
 		UpdateTimerText();
 		StartCoroutine_Auto(TimerTick());
 	}

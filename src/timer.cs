@@ -43,6 +43,7 @@ public class timer : MonoBehaviour
 	}
 	public virtual void Awake()
 	{
+		currentTime=allowedTime;
 		UpdateTimerText();
 		StartCoroutine(TimerTick());
 	}

@@ -228,6 +228,26 @@ public class LevelTests : Game
 	}
 
 	[Theory]
+	[InlineData("DemoAndroid", "timer", "object_up")]
+	[InlineData("l2_DemoAndroid", "l2_timer", "l2_object_up")]
+	[InlineData("l3_DemoAndroid", "l3_timer", "l3_object_up")]
+	public void The_countdown_runs_the_allowed_time_set_in_the_inspector(string level, string timer, string objectUp)
+	{
+		System.Action build = Engine.scenes[level];
+		Engine.scenes[level] = () =>
+		{
+			build();
+			Component countdown = Obj("timer").GetComponent(timer);
+			countdown.GetType().GetField("allowedTime").SetValue(countdown, 2);
+		};
+		Load(level);
+		Run("hit " + Truck_ + " \"loading spot\"", "frames 148");
+		Assert.Equal(false, Static(objectUp, "abc"));
+		Run("frames 2");
+		Assert.Equal(true, Static(objectUp, "abc"));
+	}
+
+	[Theory]
 	[MemberData(nameof(Levels))]
 	public void Each_cargo_piece_the_collecting_truck_meets_is_hidden_and_scores_ten_shown_with_the_bar(string level, string press, string barriers)
 	{
