@@ -284,10 +284,6 @@ public class splash: MonoBehaviour {
 			up_poin_3=true;
 			
 			yield return new WaitForSeconds (0.5f);
-			
-			up_poin_3=true;
-			
-			yield return new WaitForSeconds (0.5f);
 
 			up_poin_4=true;
 
