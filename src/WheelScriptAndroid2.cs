@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -177,7 +176,7 @@ public class WheelScriptAndroid2 : MonoBehaviour
 	public virtual void TorqueControle()
 	{
 		wheelCollider.motorTorque = maxTorque * acceleration;
-		UnityEngine.Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("car speed *****************", " "), (object)(maxTorque * acceleration)), " "));
+		UnityEngine.Debug.Log("car speed *****************" + " " + (maxTorque * acceleration) + " ");
 	}
 
 	public virtual void CalculateSpeed()
@@ -186,7 +185,7 @@ public class WheelScriptAndroid2 : MonoBehaviour
 		// negative while the wheel turns backward, and it is rounded to a whole number.
 		currentSpeed = 6 * wheelCollider.radius * wheelCollider.rpm * 60 / 1000;
 		currentSpeed = Mathf.Round(currentSpeed);
-		UnityEngine.Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition("car real speed", " "), (object)currentSpeed));
+		UnityEngine.Debug.Log("car real speed" + " " + currentSpeed);
 	}
 
 	/// <summary>
@@ -198,7 +197,7 @@ public class WheelScriptAndroid2 : MonoBehaviour
 	{
 		wheelCollider.motorTorque = 0;
 		car_stay_float += 1;
-		UnityEngine.Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("car speed ********Soldenia*********&&&&&&&&&&&&", " "), (object)car_stay_float), " "));
+		UnityEngine.Debug.Log("car speed ********Soldenia*********&&&&&&&&&&&&" + " " + car_stay_float + " ");
 		if (!(car_stay_float <= 50) && !(car_stay_float >= 70))
 		{
 			carScript.drag_value = 0.01f;
@@ -278,7 +277,7 @@ public class WheelScriptAndroid2 : MonoBehaviour
 		{
 			carScript.drag_value = 0;
 			wheelCollider.motorTorque = -maxTorque * acceleration;
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("car speed *****************", " "), (object)(maxTorque * acceleration)), " "));
+			UnityEngine.Debug.Log("car speed *****************" + " " + (maxTorque * acceleration) + " ");
 		}
 		else
 		{

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Boo.Lang;
 using System;
 
 [Serializable]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -56,14 +55,14 @@ public class l2_timer : MonoBehaviour
 			if (l2_object_up.start_game)
 			{
 				currentTime--;
-				UnityEngine.Debug.Log(RuntimeServices.op_Addition("robin////////////////////////////////////////////////", (object)currentTime));
+				UnityEngine.Debug.Log("robin////////////////////////////////////////////////" + currentTime);
 				barDisplay -= 20;
 				UpdateTimerText();
 			}
 		}
 		if (currentTime == 0)
 		{
-			UnityEngine.Debug.Log(RuntimeServices.op_Addition("robin//////////////////////////////////////////xcxcvvc", (object)currentTime));
+			UnityEngine.Debug.Log("robin//////////////////////////////////////////xcxcvvc" + currentTime);
 			l2_object_up.abc = true;
 			timesup = true;
 			yield return new WaitForSeconds(4);

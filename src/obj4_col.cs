@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
 using System;
 [Serializable]
 public class obj4_col : MonoBehaviour {

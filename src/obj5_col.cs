@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
 using System;
 [Serializable]
 public class obj5_col : MonoBehaviour {

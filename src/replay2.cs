@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class replay2 : MonoBehaviour
@@ -41,7 +40,7 @@ public class replay2 : MonoBehaviour
 			// Sizes are fractions of half the screen: on 1280x720 each button sits at x 486 and is
 			// 339 wide and 54 high.
 			GUI.skin=buttoncolor;
-			if(GUI.Button(new Rect(Screen.width / 2  * 0.76f, Screen.height / 2 * 0.58f, Screen.width / 2 * 0.53f , Screen.height / 2 * 0.15f), RuntimeServices.op_Addition("Your Score:  ", l2_collisionss.n)))
+			if(GUI.Button(new Rect(Screen.width / 2  * 0.76f, Screen.height / 2 * 0.58f, Screen.width / 2 * 0.53f , Screen.height / 2 * 0.15f), "Your Score:  " + l2_collisionss.n))
 		{
 			}
 		}
