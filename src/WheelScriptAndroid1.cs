@@ -238,7 +238,7 @@ public class WheelScriptAndroid1 : MonoBehaviour {
     /// drag is left as it was.
     /// </summary>
     public virtual void TorqueControle_speed_down  () {
-        wheelCollider.motorTorque = (float)0;
+        wheelCollider.motorTorque = 0;
         car_stay_float+=1;
 
         Debug.Log("car speed ********Ravi*********&&&&&&&&&&&&" + " " + car_stay_float+" ");
@@ -308,7 +308,7 @@ public class WheelScriptAndroid1 : MonoBehaviour {
                 wheelCollider.sidewaysFriction = fricCurve;
                 wheelCollider.brakeTorque = maxBrakeTorque;
 
-                wheelCollider.motorTorque = (float)0;
+                wheelCollider.motorTorque = 0;
 
             }
 

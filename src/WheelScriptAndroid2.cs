@@ -18,11 +18,11 @@ public class WheelScriptAndroid2 : MonoBehaviour
 		// This replaces any inspector value, so maxTorque is always 20. With acceleration 0.7 the
 		// drive torque is 14.
 		maxTorque = 20;
-		wheelCollider = ((WheelCollider)(((Component)this).gameObject.GetComponent(typeof(WheelCollider))));
+		wheelCollider = (WheelCollider)gameObject.GetComponent(typeof(WheelCollider));
 		// Both components are looked up on the root of this wheel's hierarchy, so the wheel must
 		// sit under the object that carries them.
-		carScript = ((l3_car_controll_script)(((Component)((Component)this).transform.root).gameObject.GetComponent("l3_car_controll_script")));
-		GUI_btn = ((l3_GUI_btn)(((Component)((Component)this).transform.root).gameObject.GetComponent("l3_GUI_btn")));
+		carScript = (l3_car_controll_script)transform.root.gameObject.GetComponent("l3_car_controll_script");
+		GUI_btn = (l3_GUI_btn)transform.root.gameObject.GetComponent("l3_GUI_btn");
 		SetValues();
 	}
 

@@ -31,7 +31,7 @@ public class l2_car_controll_script : MonoBehaviour
 	/// </summary>
 	public virtual void  Start ()
 	{
-		this.WheelScriptAndroid1 = (WheelScriptAndroid1) ((GameObject)this.transform.root.gameObject).GetComponent("WheelScriptAndroid1");
+		this.WheelScriptAndroid1 = (WheelScriptAndroid1) this.transform.root.gameObject.GetComponent("WheelScriptAndroid1");
 		this.plane = (GameObject.Find("plane11"));
 		this.polySurface11 = (GameObject.Find("polySurface11"));
 		this.polySurface22 = (GameObject.Find("polySurface22"));

@@ -42,10 +42,10 @@ public class l2_car_handle : MonoBehaviour
 	{
 		this.speed_up_bool = false;
 		this.speed_up = 0;
-		this.pTorus1 = (GameObject)GameObject.Find("pTorus1");
-		this.pTorus4 = (GameObject)GameObject.Find("pTorus4");
-		this.pTorus3 = (GameObject)GameObject.Find("pTorus3");
-		this.pTorus5 = (GameObject)GameObject.Find("pTorus5");
+		this.pTorus1 = GameObject.Find("pTorus1");
+		this.pTorus4 = GameObject.Find("pTorus4");
+		this.pTorus3 = GameObject.Find("pTorus3");
+		this.pTorus5 = GameObject.Find("pTorus5");
 		this.speed = 50;
 		this.Traxis = 20;
 		this.Turning = 20;

@@ -12,7 +12,7 @@ public class l2_collision_with_trala : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.WheelScriptAndroid1 = (WheelScriptAndroid1) ((GameObject)this.gameObject).GetComponent("WheelScriptAndroid1");
+		this.WheelScriptAndroid1 = (WheelScriptAndroid1) this.gameObject.GetComponent("WheelScriptAndroid1");
 	}
 	
 	public virtual void  Update ()

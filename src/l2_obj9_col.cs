@@ -19,22 +19,22 @@ public class l2_obj9_col : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision col)
 	{
-		if (((UnityEngine.Object)col.gameObject).name == "polySurface74")
+		if (col.gameObject.name == "polySurface74")
 		{
 			UnityEngine.Debug.Log("Nazimaaaa.....");
-			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 			obj9.active = false;
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "polySurface76")
+		if (col.gameObject.name == "polySurface76")
 		{
 			UnityEngine.Debug.Log("Nazimaaaa.....");
-			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 			obj9.active = false;
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "polySurface79")
+		if (col.gameObject.name == "polySurface79")
 		{
 			UnityEngine.Debug.Log("Nazimaaaa.....");
-			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 			obj9.active = false;
 		}
 	}

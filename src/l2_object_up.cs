@@ -60,7 +60,7 @@ public class l2_object_up : MonoBehaviour
 	/// </summary>
 	public virtual void OnCollisionEnter(Collision col)
 	{
-		if (((UnityEngine.Object)col.gameObject).name == "dineshki gadi")
+		if (col.gameObject.name == "dineshki gadi")
 		{
 			l2_audio_with_brake_sound.brake_audio_bool = false;
 			l2_audio_with_slowspeed_sound.slowspeed_audio_bool = false;
@@ -81,7 +81,7 @@ public class l2_object_up : MonoBehaviour
 	/// </summary>
 	public virtual void OnCollisionStay(Collision col)
 	{
-		if (((UnityEngine.Object)col.gameObject).name == "dineshki gadi")
+		if (col.gameObject.name == "dineshki gadi")
 		{
 			l2_audio_with_brake_sound.brake_audio_bool = false;
 			l2_audio_with_slowspeed_sound.slowspeed_audio_bool = false;

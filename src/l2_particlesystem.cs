@@ -15,13 +15,13 @@ public class l2_particlesystem : MonoBehaviour
 		// Stop is called every frame.
 		if (particle)
 		{
-			((Component)this).gameObject.particleSystem.maxParticles = 5000;
-			((Component)this).gameObject.particleSystem.Emit(5000);
+			gameObject.particleSystem.maxParticles = 5000;
+			gameObject.particleSystem.Emit(5000);
 			UnityEngine.Debug.Log("%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%%");
 		}
 		else
 		{
-			((Component)this).gameObject.particleSystem.Stop();
+			gameObject.particleSystem.Stop();
 		}
 	}
 

@@ -45,32 +45,32 @@ public class l3_GUI_btn : MonoBehaviour
 				// Swaps which texture is visible every frame; the static flags may also be set
 				// from other scripts.
 				Debug.Log("KKKKKKKiiiiiiiiiiiiiiiiiirrrrrrrrrrrrrrrrrrrrrrroooooooooooooooooooooo");
-				((Component)gass_down).active = false;
-				((Component)gass).active = true;
+				gass_down.active = false;
+				gass.active = true;
 			}
 			else
 			{
-				((Component)gass).active = false;
-				((Component)gass_down).active = true;
+				gass.active = false;
+				gass_down.active = true;
 			}
 			if (!brack_bool)
 			{
 				Debug.Log("KKKKKKKiiiiiiiiiiiiiiiiiirrrrrrrrrrrrrrrrrrrrrrroooooooooooooooooooooo");
-				((Component)brack_down).active = false;
-				((Component)brack).active = true;
+				brack_down.active = false;
+				brack.active = true;
 			}
 			else
 			{
-				((Component)brack).active = false;
-				((Component)brack_down).active = true;
+				brack.active = false;
+				brack_down.active = true;
 			}
 			int i = 0;
 			Touch[] array = Input.touches;
-			for (int length = ((System.Array)array).Length; i < length; i++)
+			for (int length = array.Length; i < length; i++)
 			{
 				// Only a Stationary touch counts as a press, so a finger that is still moving does
 				// not set the flag.
-				if (array[i].phase == TouchPhase.Stationary && ((GUIElement)gass).HitTest((Vector3)array[i].position))
+				if (array[i].phase == TouchPhase.Stationary && gass.HitTest(array[i].position))
 				{
 					gass_bool = true;
 				}
@@ -78,7 +78,7 @@ public class l3_GUI_btn : MonoBehaviour
 				{
 					gass_bool = false;
 				}
-				if (array[i].phase == TouchPhase.Stationary && ((GUIElement)brack).HitTest((Vector3)array[i].position))
+				if (array[i].phase == TouchPhase.Stationary && brack.HitTest(array[i].position))
 				{
 					brack_bool = true;
 				}
@@ -92,7 +92,7 @@ public class l3_GUI_btn : MonoBehaviour
 		{
 			gass_bool = false;
 			brack_bool = false;
-			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+			rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 			// Particles start only after the timer's progress bar has been turned off.
 			if (!l3_timer.progressbar)
 			{

@@ -16,14 +16,14 @@ public class l3_audio_with_fire_sound : MonoBehaviour
 	{
 		if (fire_audio_bool)
 		{
-			if (!((Component)this).audio.isPlaying)
+			if (!audio.isPlaying)
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 		}
-		else if (((Component)this).audio.isPlaying)
+		else if (audio.isPlaying)
 		{
-			((Component)this).audio.Stop();
+			audio.Stop();
 		}
 	}
 

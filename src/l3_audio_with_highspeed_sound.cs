@@ -20,14 +20,14 @@ public class l3_audio_with_highspeed_sound : MonoBehaviour
 	{
 		if (highspeed_audio_bool)
 		{
-			if (!((Component)this).audio.isPlaying)
+			if (!audio.isPlaying)
 			{
-				((Component)this).audio.Play();
+				audio.Play();
 			}
 		}
-		else if (((Component)this).audio.isPlaying)
+		else if (audio.isPlaying)
 		{
-			((Component)this).audio.Stop();
+			audio.Stop();
 		}
 	}
 

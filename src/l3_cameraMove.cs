@@ -27,7 +27,7 @@ public class l3_cameraMove : MonoBehaviour
 		// Requires an object named "player car" in the scene; Find would return null otherwise and
 		// the transform access would throw.
 		player = GameObject.Find("player car").transform;
-		relCameraPos = ((Component)this).transform.position - player.position;
+		relCameraPos = transform.position - player.position;
 		// Ray length for ViewingPosCheck, kept 0.5 short of the start offset so the ray ends just
 		// before the car.
 		relCameraPosMag = relCameraPos.magnitude - 0.5f;
@@ -35,14 +35,14 @@ public class l3_cameraMove : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float x = ((Component)player).transform.position.x;
-		Vector3 position = ((Component)this).transform.position;
+		float x = player.transform.position.x;
+		Vector3 position = transform.position;
 		position.x = x;
-		((Component)this).transform.position = position;
-		float y = ((Component)player).transform.position.y + 7f;
-		Vector3 position2 = ((Component)this).transform.position;
+		transform.position = position;
+		float y = player.transform.position.y + 7f;
+		Vector3 position2 = transform.position;
 		position2.y = y;
-		((Component)this).transform.position = position2;
+		transform.position = position2;
 	}
 
 	public virtual bool ViewingPosCheck(Vector3 checkPos)
@@ -51,7 +51,7 @@ public class l3_cameraMove : MonoBehaviour
 		int result;
 		// Fails only when the ray hits something other than the player; on success newPos is set
 		// to checkPos.
-		if (Physics.Raycast(checkPos, player.position - checkPos, out hitInfo, relCameraPosMag) && ((UnityEngine.Object)hitInfo.transform != (UnityEngine.Object)player))
+		if (Physics.Raycast(checkPos, player.position - checkPos, out hitInfo, relCameraPosMag) && hitInfo.transform != player)
 		{
 			result = 0;
 		}
@@ -65,7 +65,7 @@ public class l3_cameraMove : MonoBehaviour
 
 	public virtual void SmoothLookAt()
 	{
-		Vector3 vector = player.position - ((Component)this).transform.position;
+		Vector3 vector = player.position - transform.position;
 		Quaternion quaternion = Quaternion.LookRotation(vector, Vector3.up);
 	}
 

@@ -41,7 +41,7 @@ public class l3_car_controll_script : MonoBehaviour
 	public virtual void Start()
 	{
 		// WheelScriptAndroid2 must sit on this object's root, or Update would throw.
-		WheelScriptAndroid2 = (WheelScriptAndroid2)((Component)((Component)this).transform.root).gameObject.GetComponent("WheelScriptAndroid2");
+		WheelScriptAndroid2 = (WheelScriptAndroid2)transform.root.gameObject.GetComponent("WheelScriptAndroid2");
 		plane = GameObject.Find("plane11");
 		polySurface11 = GameObject.Find("polySurface11");
 		polySurface22 = GameObject.Find("polySurface22");
@@ -54,7 +54,7 @@ public class l3_car_controll_script : MonoBehaviour
 		// Drag is reapplied every Update, so changing drag_value at runtime takes effect next
 		// frame.
 		drag_value = 10f;
-		((Component)this).rigidbody.drag = drag_value;
+		rigidbody.drag = drag_value;
 		fall = true;
 		freez = false;
 	}
@@ -80,7 +80,7 @@ public class l3_car_controll_script : MonoBehaviour
 			plane.transform.position = position2;
 		}
 		tyre = WheelScriptAndroid2.tyre_control;
-		((Component)this).rigidbody.drag = drag_value;
+		rigidbody.drag = drag_value;
 		// Left and right wheels rotate by opposite signs, so both look like they turn the same way
 		// on screen.
 		WheelFLt.transform.Rotate(0f - tyre, 0f, 0f);
@@ -90,11 +90,11 @@ public class l3_car_controll_script : MonoBehaviour
 		// Free movement keeps the car in its plane: z position and x/y rotation stay frozen.
 		if (!WheelScriptAndroid2.back_block)
 		{
-			((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
+			rigidbody.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
 			return;
 		}
-		((Component)this).rigidbody.constraints = RigidbodyConstraints.FreezeAll;
-		((Component)this).rigidbody.drag = 50f;
+		rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+		rigidbody.drag = 50f;
 	}
 
 	public virtual void Main()

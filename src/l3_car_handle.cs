@@ -77,7 +77,7 @@ public class l3_car_handle : MonoBehaviour
 		Traxis = 20f;
 		Turning = 20f;
 		f_move_speed = 0f;
-		((Component)this).rigidbody.centerOfMass = ((Component)this).rigidbody.centerOfMass + new Vector3(0f, -0.75f, 0.25f);
+		rigidbody.centerOfMass = rigidbody.centerOfMass + new Vector3(0f, -0.75f, 0.25f);
 		GearRatio = new float[10];
 		fff = false;
 	}
@@ -138,9 +138,9 @@ public class l3_car_handle : MonoBehaviour
 		}
 		int i = 0;
 		Touch[] array = Input.touches;
-		for (int length = ((System.Array)array).Length; i < length; i++)
+		for (int length = array.Length; i < length; i++)
 		{
-			if (array[i].phase == TouchPhase.Stationary && ((GUIElement)gass).HitTest((Vector3)array[i].position))
+			if (array[i].phase == TouchPhase.Stationary && gass.HitTest(array[i].position))
 			{
 				fff = true;
 				speed_up_bool = true;
@@ -154,7 +154,7 @@ public class l3_car_handle : MonoBehaviour
 				speed_up = 0f;
 				speed_up_bool = false;
 			}
-			if (array[i].phase == TouchPhase.Stationary && ((GUIElement)brack).HitTest((Vector3)array[i].position))
+			if (array[i].phase == TouchPhase.Stationary && brack.HitTest(array[i].position))
 			{
 				fff = true;
 				// Brake torque is applied only to pTorus11 and pTorus44; pTorus33 and pTorus55
@@ -172,13 +172,13 @@ public class l3_car_handle : MonoBehaviour
 				pTorus44.brakeTorque = brakePower;
 			}
 		}
-		pTorus33.motorTorque = f_move_speed * (float)motorInputTouch;
-		pTorus55.motorTorque = f_move_speed * (float)motorInputTouch;
+		pTorus33.motorTorque = f_move_speed * motorInputTouch;
+		pTorus55.motorTorque = f_move_speed * motorInputTouch;
 		// Wheel meshes spin by the same value as the torque, in degrees per frame.
-		pTorus1.transform.Rotate(0f, 0f, f_move_speed * (float)motorInputTouch);
-		pTorus3.transform.Rotate(0f, 0f, f_move_speed * (float)motorInputTouch);
-		pTorus4.transform.Rotate(0f, 0f, f_move_speed * (float)motorInputTouch);
-		pTorus5.transform.Rotate(0f, 0f, f_move_speed * (float)motorInputTouch);
+		pTorus1.transform.Rotate(0f, 0f, f_move_speed * motorInputTouch);
+		pTorus3.transform.Rotate(0f, 0f, f_move_speed * motorInputTouch);
+		pTorus4.transform.Rotate(0f, 0f, f_move_speed * motorInputTouch);
+		pTorus5.transform.Rotate(0f, 0f, f_move_speed * motorInputTouch);
 	}
 
 	public virtual void OnGUI()
@@ -186,7 +186,7 @@ public class l3_car_handle : MonoBehaviour
 		if (fff)
 		{
 			// Both debug buttons start at 0,0, so the larger one covers the first.
-			GUI.Button(new Rect(0f, 0f, 100f, 50f), "hello" + " " + (f_move_speed * (float)motorInputTouch));
+			GUI.Button(new Rect(0f, 0f, 100f, 50f), "hello" + " " + (f_move_speed * motorInputTouch));
 			GUI.Button(new Rect(0f, 0f, 200f, 100f), "spe" + " " + brakePower + " " + speed_up_bool);
 		}
 	}

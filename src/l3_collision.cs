@@ -25,7 +25,7 @@ public class l3_collision : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision col)
 	{
-		if (((UnityEngine.Object)col.gameObject).name == "Cube_col")
+		if (col.gameObject.name == "Cube_col")
 		{
 			Debug.Log("Kiroaaaa.....");
 			// Clearing fall stops the per-frame plane movement before its object is destroyed.

@@ -13,7 +13,7 @@ public class l3_collision_with_trala : MonoBehaviour
 	public virtual void Start()
 	{
 		// WheelScriptAndroid2 must be on the same object, or the collision handlers throw.
-		WheelScriptAndroid2 = (WheelScriptAndroid2)((Component)this).gameObject.GetComponent("WheelScriptAndroid2");
+		WheelScriptAndroid2 = (WheelScriptAndroid2)gameObject.GetComponent("WheelScriptAndroid2");
 	}
 
 	public virtual void Update()
@@ -22,7 +22,7 @@ public class l3_collision_with_trala : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collisionInfo)
 	{
-		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
+		if (collisionInfo.gameObject.name == "stop_point")
 		{
 			WheelScriptAndroid2.back_block = true;
 		}
@@ -33,7 +33,7 @@ public class l3_collision_with_trala : MonoBehaviour
 	/// </summary>
 	public virtual void OnCollisionStay(Collision collisionInfo)
 	{
-		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
+		if (collisionInfo.gameObject.name == "stop_point")
 		{
 			WheelScriptAndroid2.back_block = true;
 		}
@@ -41,7 +41,7 @@ public class l3_collision_with_trala : MonoBehaviour
 
 	public virtual void OnCollisionExit(Collision collisionInfo)
 	{
-		if (((UnityEngine.Object)collisionInfo.gameObject).name == "stop_point")
+		if (collisionInfo.gameObject.name == "stop_point")
 		{
 			WheelScriptAndroid2.back_block = false;
 		}

@@ -88,7 +88,7 @@ public class l3_collisionss : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision col)
 	{
-		if (((UnityEngine.Object)col.gameObject).name == "obj1")
+		if (col.gameObject.name == "obj1")
 		{
 			// The object is deactivated, so a pickup can be collected only once.
 			obj1.active = false;
@@ -100,7 +100,7 @@ public class l3_collisionss : MonoBehaviour
 			a1 = a1;
 			Debug.Log("score" + a1);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj2")
+		if (col.gameObject.name == "obj2")
 		{
 			obj2.active = false;
 			a2 += 10;
@@ -111,7 +111,7 @@ public class l3_collisionss : MonoBehaviour
 			a2 = a2;
 			Debug.Log("score" + a2);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj3")
+		if (col.gameObject.name == "obj3")
 		{
 			obj3.active = false;
 			a3 += 10;
@@ -122,7 +122,7 @@ public class l3_collisionss : MonoBehaviour
 			a3 = a3;
 			Debug.Log("score" + a3);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj4")
+		if (col.gameObject.name == "obj4")
 		{
 			obj4.active = false;
 			a4 += 10;
@@ -133,7 +133,7 @@ public class l3_collisionss : MonoBehaviour
 			a4 = a4;
 			Debug.Log("score" + a4);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj5")
+		if (col.gameObject.name == "obj5")
 		{
 			obj5.active = false;
 			a5 += 10;
@@ -144,7 +144,7 @@ public class l3_collisionss : MonoBehaviour
 			a5 = a5;
 			Debug.Log("score" + a5);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj6")
+		if (col.gameObject.name == "obj6")
 		{
 			obj6.active = false;
 			a6 += 10;
@@ -155,7 +155,7 @@ public class l3_collisionss : MonoBehaviour
 			a6 = a6;
 			Debug.Log("score" + a6);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj7")
+		if (col.gameObject.name == "obj7")
 		{
 			obj7.active = false;
 			a7 += 10;
@@ -166,7 +166,7 @@ public class l3_collisionss : MonoBehaviour
 			a7 = a7;
 			Debug.Log("score" + a7);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj8")
+		if (col.gameObject.name == "obj8")
 		{
 			obj8.active = false;
 			a8 += 10;
@@ -177,7 +177,7 @@ public class l3_collisionss : MonoBehaviour
 			a8 = a8;
 			Debug.Log("score" + a8);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj9")
+		if (col.gameObject.name == "obj9")
 		{
 			obj9.active = false;
 			a9 += 10;
@@ -188,7 +188,7 @@ public class l3_collisionss : MonoBehaviour
 			a9 = a9;
 			Debug.Log("score" + a9);
 		}
-		if (((UnityEngine.Object)col.gameObject).name == "obj10")
+		if (col.gameObject.name == "obj10")
 		{
 			obj10.active = false;
 			a10 += 10;

@@ -39,7 +39,7 @@ public class replay3 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = bg;
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty);
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
 		if (first)
 		{
 			GUI.skin = buttoncolor;
