@@ -199,17 +199,15 @@ public class WheelScriptAndroid : MonoBehaviour {
 		// The suspension target drops to -2 only while moving forward below 60; when stopped,
 		// reversing or faster it is 0.
 		if (!(currentSpeed <= 0) && !(currentSpeed >= 60)) {
-			int c = -2;
 		
 			JointSpring spring = wheelCollider.suspensionSpring;
-			spring.targetPosition = c;
+			spring.targetPosition = -2;
 			wheelCollider.suspensionSpring = spring;
 
 		} else {
-			int c = 0;
 			
 			JointSpring spring = wheelCollider.suspensionSpring;
-			spring.targetPosition = c;
+			spring.targetPosition = 0;
 			wheelCollider.suspensionSpring = spring;
 
 		}
@@ -299,11 +297,10 @@ public class WheelScriptAndroid : MonoBehaviour {
                     }
 
                 }
-                int a = 300;
 
                 WheelFrictionCurve fricCurve = wheelCollider.sidewaysFriction;
 
-                fricCurve.extremumValue = a;
+                fricCurve.extremumValue = 300;
 
                 wheelCollider.sidewaysFriction = fricCurve;
                 wheelCollider.brakeTorque = maxBrakeTorque;
@@ -317,11 +314,9 @@ public class WheelScriptAndroid : MonoBehaviour {
             if (riverce_bool)
             {
 
-                int a = 10000;
-
                 WheelFrictionCurve fricCurve = wheelCollider.sidewaysFriction;
 
-                fricCurve.extremumValue = a;
+                fricCurve.extremumValue = 10000;
 
                 wheelCollider.sidewaysFriction = fricCurve;
 
@@ -335,11 +330,10 @@ public class WheelScriptAndroid : MonoBehaviour {
         }
         else
         {
-            int a = 10000;
 
             WheelFrictionCurve fricCurve = wheelCollider.sidewaysFriction;
 
-            fricCurve.extremumValue = a;
+            fricCurve.extremumValue = 10000;
 
             wheelCollider.sidewaysFriction = fricCurve;
             wheelCollider.brakeTorque = 0;
@@ -380,18 +374,14 @@ public class WheelScriptAndroid : MonoBehaviour {
 		{
 			var frictionCurve = wheelCollider.forwardFriction;
 			
-            var currentForwardFrictionCalc = currentForwardFriction;
-
-            frictionCurve.stiffness = currentForwardFrictionCalc;
+            frictionCurve.stiffness = currentForwardFriction;
 
             wheelCollider.forwardFriction = frictionCurve;
 
 
             var sidewaysFrictionCurve = wheelCollider.sidewaysFriction;
 
-            var currentSidewayFrictionCalc = currentSidewayFriction;
-
-            sidewaysFrictionCurve.stiffness = currentSidewayFrictionCalc;
+            sidewaysFrictionCurve.stiffness = currentSidewayFriction;
 
             wheelCollider.sidewaysFriction = sidewaysFrictionCurve;
 		}
@@ -403,14 +393,12 @@ public class WheelScriptAndroid : MonoBehaviour {
         if (typeOfWheel == wheelTypes.Steer || typeOfWheel == wheelTypes.SteerAndMotor && !GUI_btn.brack_bool)
 		{
 			var frictionCurve = wheelCollider.forwardFriction;
-			var currentForwardFrictionCalc= currentForwardFriction;
-			frictionCurve.stiffness = currentForwardFrictionCalc;
+			frictionCurve.stiffness = currentForwardFriction;
 			wheelCollider.forwardFriction = frictionCurve;
 			
 			var sidewaysFrictionCurve = wheelCollider.sidewaysFriction;
-			var currentSidewayFrictionCalc = currentSidewayFriction;
 			
-			sidewaysFrictionCurve.stiffness = currentSidewayFrictionCalc;
+			sidewaysFrictionCurve.stiffness = currentSidewayFriction;
 			wheelCollider.sidewaysFriction = sidewaysFrictionCurve;
 		}
 	}

@@ -159,17 +159,15 @@ public class WheelScriptAndroid2 : MonoBehaviour
 		// above it is 0.
 		if (!(currentSpeed <= 0) && !(currentSpeed >= 60))
 		{
-			int @value = -2;
 			JointSpring spring = wheelCollider.suspensionSpring;
-			spring.targetPosition = @value;
+			spring.targetPosition = -2;
 			wheelCollider.suspensionSpring = spring;
 		}
 		else
 		{
-			int value2 = 0;
-			JointSpring spring2 = wheelCollider.suspensionSpring;
-			spring2.targetPosition = value2;
-			wheelCollider.suspensionSpring = spring2;
+			JointSpring spring = wheelCollider.suspensionSpring;
+			spring.targetPosition = 0;
+			wheelCollider.suspensionSpring = spring;
 		}
 	}
 
@@ -239,9 +237,8 @@ public class WheelScriptAndroid2 : MonoBehaviour
 					// Setting this here lets the reverse block below run in this same call.
 					riverce_bool = true;
 				}
-				int value = 300;
 				WheelFrictionCurve curve = wheelCollider.sidewaysFriction;
-				curve.extremumValue = value;
+				curve.extremumValue = 300;
 				wheelCollider.sidewaysFriction = curve;
 				wheelCollider.brakeTorque = maxBrakeTorque;
 				wheelCollider.motorTorque = 0;
@@ -249,10 +246,9 @@ public class WheelScriptAndroid2 : MonoBehaviour
 			// Reversing releases the brake, restores full grip and applies negative torque.
 			if (riverce_bool)
 			{
-				int value2 = 10000;
-				WheelFrictionCurve curve2 = wheelCollider.sidewaysFriction;
-				curve2.extremumValue = value2;
-				wheelCollider.sidewaysFriction = curve2;
+				WheelFrictionCurve curve = wheelCollider.sidewaysFriction;
+				curve.extremumValue = 10000;
+				wheelCollider.sidewaysFriction = curve;
 				wheelCollider.brakeTorque = 0;
 				SetRearSlip(myForwardFriction, mySidewayFriction);
 				TorqueControle_brack_press();
@@ -260,10 +256,9 @@ public class WheelScriptAndroid2 : MonoBehaviour
 		}
 		else
 		{
-			int value3 = 10000;
-			WheelFrictionCurve curve3 = wheelCollider.sidewaysFriction;
-			curve3.extremumValue = value3;
-			wheelCollider.sidewaysFriction = curve3;
+			WheelFrictionCurve curve = wheelCollider.sidewaysFriction;
+			curve.extremumValue = 10000;
+			wheelCollider.sidewaysFriction = curve;
 			wheelCollider.brakeTorque = 0;
 			SetRearSlip(myForwardFriction, mySidewayFriction);
 		}
@@ -304,12 +299,12 @@ public class WheelScriptAndroid2 : MonoBehaviour
 		// Other wheels keep their grip.
 		if (typeOfWheel == wheelTypes2.Motor || (typeOfWheel == wheelTypes2.SteerAndMotor && !l3_GUI_btn.brack_bool))
 		{
-			WheelFrictionCurve curve = wheelCollider.forwardFriction;
-			curve.stiffness = currentForwardFriction;
-			wheelCollider.forwardFriction = curve;
-			WheelFrictionCurve curve2 = wheelCollider.sidewaysFriction;
-			curve2.stiffness = currentSidewayFriction;
-			wheelCollider.sidewaysFriction = curve2;
+			WheelFrictionCurve frictionCurve = wheelCollider.forwardFriction;
+			frictionCurve.stiffness = currentForwardFriction;
+			wheelCollider.forwardFriction = frictionCurve;
+			WheelFrictionCurve sidewaysFrictionCurve = wheelCollider.sidewaysFriction;
+			sidewaysFrictionCurve.stiffness = currentSidewayFriction;
+			wheelCollider.sidewaysFriction = sidewaysFrictionCurve;
 		}
 	}
 
@@ -317,12 +312,12 @@ public class WheelScriptAndroid2 : MonoBehaviour
 	{
 		if (typeOfWheel == wheelTypes2.Steer || (typeOfWheel == wheelTypes2.SteerAndMotor && !l3_GUI_btn.brack_bool))
 		{
-			WheelFrictionCurve curve = wheelCollider.forwardFriction;
-			curve.stiffness = currentForwardFriction;
-			wheelCollider.forwardFriction = curve;
-			WheelFrictionCurve curve2 = wheelCollider.sidewaysFriction;
-			curve2.stiffness = currentSidewayFriction;
-			wheelCollider.sidewaysFriction = curve2;
+			WheelFrictionCurve frictionCurve = wheelCollider.forwardFriction;
+			frictionCurve.stiffness = currentForwardFriction;
+			wheelCollider.forwardFriction = frictionCurve;
+			WheelFrictionCurve sidewaysFrictionCurve = wheelCollider.sidewaysFriction;
+			sidewaysFrictionCurve.stiffness = currentSidewayFriction;
+			wheelCollider.sidewaysFriction = sidewaysFrictionCurve;
 		}
 	}
 

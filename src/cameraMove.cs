@@ -26,16 +26,12 @@ public class cameraMove : MonoBehaviour {
 		Vector3 temp;
 		
 		temp = transform.position;
-		float c1;
-		
 	
-		temp.x = c1 = player.transform.position.x ;
+		temp.x = player.transform.position.x ;
 		transform.position = temp ;
 		
 		temp = transform.position;
-		float c2 ;
-		
-		temp.y = c2 = player.transform.position.y + 7.0f;
+		temp.y = player.transform.position.y + 7.0f;
 		
 		transform.position = temp ;
 

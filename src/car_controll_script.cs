@@ -58,17 +58,13 @@ public class car_controll_script : MonoBehaviour {
 			Vector3 temp;
 			
 			temp = plane.transform.position;
-			float c1;
-			
-			temp.x = c1 = plane.transform.position.x - 0.2f ;
+			temp.x = plane.transform.position.x - 0.2f ;
 			
 			plane.transform.position = temp ;
 			
 			
 			temp = plane.transform.position;
-			float c2 ;
-			
-			temp.y = c2= plane.transform.position.y + 0.09f;
+			temp.y = plane.transform.position.y + 0.09f;
 			
 			plane.transform.position = temp ;
 		}

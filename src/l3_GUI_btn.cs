@@ -64,25 +64,24 @@ public class l3_GUI_btn : MonoBehaviour
 				brack.active = false;
 				brack_down.active = true;
 			}
-			int i = 0;
-			Touch[] array = Input.touches;
-			for (int length = array.Length; i < length; i++)
+			Touch[] touches = Input.touches;
+			for (int i = 0; i < touches.Length; i++)
 			{
 				// Only a Stationary touch counts as a press, so a finger that is still moving does
 				// not set the flag.
-				if (array[i].phase == TouchPhase.Stationary && gass.HitTest(array[i].position))
+				if (touches[i].phase == TouchPhase.Stationary && gass.HitTest(touches[i].position))
 				{
 					gass_bool = true;
 				}
-				else if (array[i].phase == TouchPhase.Ended && gass_down != null)
+				else if (touches[i].phase == TouchPhase.Ended && gass_down != null)
 				{
 					gass_bool = false;
 				}
-				if (array[i].phase == TouchPhase.Stationary && brack.HitTest(array[i].position))
+				if (touches[i].phase == TouchPhase.Stationary && brack.HitTest(touches[i].position))
 				{
 					brack_bool = true;
 				}
-				else if (array[i].phase == TouchPhase.Ended && brack_down != null)
+				else if (touches[i].phase == TouchPhase.Ended && brack_down != null)
 				{
 					brack_bool = false;
 				}

@@ -35,38 +35,31 @@ public class l3_cameraMove : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float x = player.transform.position.x;
 		Vector3 position = transform.position;
-		position.x = x;
+		position.x = player.transform.position.x;
 		transform.position = position;
-		float y = player.transform.position.y + 7f;
-		Vector3 position2 = transform.position;
-		position2.y = y;
-		transform.position = position2;
+		position = transform.position;
+		position.y = player.transform.position.y + 7f;
+		transform.position = position;
 	}
 
 	public virtual bool ViewingPosCheck(Vector3 checkPos)
 	{
 		RaycastHit hitInfo = default(RaycastHit);
-		int result;
 		// Fails only when the ray hits something other than the player; on success newPos is set
 		// to checkPos.
 		if (Physics.Raycast(checkPos, player.position - checkPos, out hitInfo, relCameraPosMag) && hitInfo.transform != player)
 		{
-			result = 0;
+			return false;
 		}
-		else
-		{
-			newPos = checkPos;
-			result = 1;
-		}
-		return result != 0;
+		newPos = checkPos;
+		return true;
 	}
 
 	public virtual void SmoothLookAt()
 	{
-		Vector3 vector = player.position - transform.position;
-		Quaternion quaternion = Quaternion.LookRotation(vector, Vector3.up);
+		Vector3 relPlayerPos = player.position - transform.position;
+		Quaternion lookAtRotation = Quaternion.LookRotation(relPlayerPos, Vector3.up);
 	}
 
 	public virtual void Main()

@@ -70,22 +70,20 @@ public class l3_car_controll_script : MonoBehaviour
 		{
 			// Each frame plane11 moves 0.2 left and 0.09 up, so about 12 left and 5.4 up per
 			// second at 60 fps.
-			float x = plane.transform.position.x - 0.2f;
 			Vector3 position = plane.transform.position;
-			position.x = x;
+			position.x = plane.transform.position.x - 0.2f;
 			plane.transform.position = position;
-			float y = plane.transform.position.y + 0.09f;
-			Vector3 position2 = plane.transform.position;
-			position2.y = y;
-			plane.transform.position = position2;
+			position = plane.transform.position;
+			position.y = plane.transform.position.y + 0.09f;
+			plane.transform.position = position;
 		}
 		tyre = WheelScriptAndroid2.tyre_control;
 		rigidbody.drag = drag_value;
 		// Left and right wheels rotate by opposite signs, so both look like they turn the same way
 		// on screen.
-		WheelFLt.transform.Rotate(0f - tyre, 0f, 0f);
+		WheelFLt.transform.Rotate(-tyre, 0f, 0f);
 		WheelFRt.transform.Rotate(tyre, 0f, 0f);
-		WheelRLt.transform.Rotate(0f - tyre, 0f, 0f);
+		WheelRLt.transform.Rotate(-tyre, 0f, 0f);
 		WheelRRt.transform.Rotate(tyre, 0f, 0f);
 		// Free movement keeps the car in its plane: z position and x/y rotation stay frozen.
 		if (!WheelScriptAndroid2.back_block)

@@ -88,7 +88,7 @@ public class l3_car_handle : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = 50f;
+		float input = 50f;
 		if (speed_up_bool)
 		{
 			// Counts frames while gas is held; f_move_speed is picked from bands of ten frames.
@@ -136,25 +136,24 @@ public class l3_car_handle : MonoBehaviour
 				f_move_speed = 0.09f;
 			}
 		}
-		int i = 0;
-		Touch[] array = Input.touches;
-		for (int length = array.Length; i < length; i++)
+		Touch[] touches = Input.touches;
+		for (int i = 0; i < touches.Length; i++)
 		{
-			if (array[i].phase == TouchPhase.Stationary && gass.HitTest(array[i].position))
+			if (touches[i].phase == TouchPhase.Stationary && gass.HitTest(touches[i].position))
 			{
 				fff = true;
 				speed_up_bool = true;
 				// Torque becomes f_move_speed * 50, e.g. 0.02 * 50 = 1 at frames 21 to 29.
-				motorInputTouch = (int)num;
+				motorInputTouch = (int)input;
 			}
-			else if (array[i].phase == TouchPhase.Ended && gass != null)
+			else if (touches[i].phase == TouchPhase.Ended && gass != null)
 			{
 				fff = false;
 				motorInputTouch = 0;
 				speed_up = 0f;
 				speed_up_bool = false;
 			}
-			if (array[i].phase == TouchPhase.Stationary && brack.HitTest(array[i].position))
+			if (touches[i].phase == TouchPhase.Stationary && brack.HitTest(touches[i].position))
 			{
 				fff = true;
 				// Brake torque is applied only to pTorus11 and pTorus44; pTorus33 and pTorus55
@@ -163,7 +162,7 @@ public class l3_car_handle : MonoBehaviour
 				pTorus11.brakeTorque = brakePower;
 				pTorus44.brakeTorque = brakePower;
 			}
-			else if (array[i].phase == TouchPhase.Ended && brack != null)
+			else if (touches[i].phase == TouchPhase.Ended && brack != null)
 			{
 				fff = false;
 				// Releasing sets brakePower to 0 and takes it off the braked colliders.

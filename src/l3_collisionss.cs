@@ -97,7 +97,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a1 = a1;
 			Debug.Log("score" + a1);
 		}
 		if (col.gameObject.name == "obj2")
@@ -108,7 +107,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a2 = a2;
 			Debug.Log("score" + a2);
 		}
 		if (col.gameObject.name == "obj3")
@@ -119,7 +117,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a3 = a3;
 			Debug.Log("score" + a3);
 		}
 		if (col.gameObject.name == "obj4")
@@ -130,7 +127,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a4 = a4;
 			Debug.Log("score" + a4);
 		}
 		if (col.gameObject.name == "obj5")
@@ -141,7 +137,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a5 = a5;
 			Debug.Log("score" + a5);
 		}
 		if (col.gameObject.name == "obj6")
@@ -152,7 +147,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a6 = a6;
 			Debug.Log("score" + a6);
 		}
 		if (col.gameObject.name == "obj7")
@@ -163,7 +157,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a7 = a7;
 			Debug.Log("score" + a7);
 		}
 		if (col.gameObject.name == "obj8")
@@ -174,7 +167,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a8 = a8;
 			Debug.Log("score" + a8);
 		}
 		if (col.gameObject.name == "obj9")
@@ -185,7 +177,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a9 = a9;
 			Debug.Log("score" + a9);
 		}
 		if (col.gameObject.name == "obj10")
@@ -196,7 +187,6 @@ public class l3_collisionss : MonoBehaviour
 		}
 		else
 		{
-			a10 = a10;
 			Debug.Log("score" + a10);
 		}
 		// Totals are recomputed after every collision, e.g. three pickups give 30.
