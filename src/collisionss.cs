@@ -26,7 +26,7 @@ public class collisionss : MonoBehaviour {
 	/// <summary>
 	/// Static so the total is shared; Start resets it to zero on each scene load.
 	/// </summary>
-	public static int n;
+	public static int total_score;
 	public GUISkin abc;
 	public  virtual void Start () {
 		obj1 = GameObject.Find("obj1");
@@ -49,7 +49,7 @@ public class collisionss : MonoBehaviour {
 		a8 = 0;
 		a9 = 0;
 		a10 = 0;
-		n = 0;
+		total_score = 0;
 		
 		
 	}
@@ -159,9 +159,9 @@ public class collisionss : MonoBehaviour {
 		{
 			Debug.Log ("score" + a10);
 		}
-		// The sum is recomputed after every contact, so with three pieces hit n is 30; max is 100.
-		n = a1 + a2 + a3 + a4 + a5 + a6 + a7 + a8 + a9 + a10;
-		Debug.Log ("score" + n);
+		// The sum is recomputed after every contact, so with three pieces hit total_score is 30; max is 100.
+		total_score = a1 + a2 + a3 + a4 + a5 + a6 + a7 + a8 + a9 + a10;
+		Debug.Log ("score" + total_score);
 	}
 	
 	public virtual void OnGUI()
@@ -170,7 +170,7 @@ public class collisionss : MonoBehaviour {
 		{
 			GUI.skin = abc;
 			// Positions are screen fractions: x at 74.5% of width, y at 5% of height.
-			GUI.Label(new Rect(Screen.width/2 * 1.49f, Screen.height /2 * 0.1f, Screen.width /2 * 0.1f, Screen.height /2 * 0.2f),"Score  " + n , score);
+			GUI.Label(new Rect(Screen.width/2 * 1.49f, Screen.height /2 * 0.1f, Screen.width /2 * 0.1f, Screen.height /2 * 0.2f),"Score  " + total_score , score);
 		}
 	}
 

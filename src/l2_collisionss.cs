@@ -26,7 +26,7 @@ public class l2_collisionss : MonoBehaviour
 	public int a9;
 	public int a10;
 	[NonSerialized]
-	public static int n;
+	public static int total_score;
 	public GUISkin abc;
 	
 	public l2_collisionss ()
@@ -55,7 +55,7 @@ public class l2_collisionss : MonoBehaviour
 		this.a8 = 0;
 		this.a9 = 0;
 		this.a10 = 0;
-		l2_collisionss.n = 0;
+		l2_collisionss.total_score = 0;
 	}
 	
 	public virtual void  Update ()
@@ -76,7 +76,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a1 = this.a1;
 			Debug.Log("score" + this.a1);
 		}
 		if (col.gameObject.name == "obj2")
@@ -87,7 +86,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a2 = this.a2;
 			Debug.Log("score" + this.a2);
 		}
 		if (col.gameObject.name == "obj3")
@@ -98,7 +96,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a3 = this.a3;
 			Debug.Log("score" + this.a3);
 		}
 		if (col.gameObject.name == "obj4")
@@ -109,7 +106,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a4 = this.a4;
 			Debug.Log("score" + this.a4);
 		}
 		if (col.gameObject.name == "obj5")
@@ -120,7 +116,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a5 = this.a5;
 			Debug.Log("score" + this.a5);
 		}
 		if (col.gameObject.name == "obj6")
@@ -131,7 +126,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a6 = this.a6;
 			Debug.Log("score" + this.a6);
 		}
 		if (col.gameObject.name == "obj7")
@@ -142,7 +136,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a7 = this.a7;
 			Debug.Log("score" + this.a7);
 		}
 		if (col.gameObject.name == "obj8")
@@ -153,7 +146,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a8 = this.a8;
 			Debug.Log("score" + this.a8);
 		}
 		if (col.gameObject.name == "obj9")
@@ -164,7 +156,6 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a9 = this.a9;
 			Debug.Log("score" + this.a9);
 		}
 		if (col.gameObject.name == "obj10")
@@ -175,13 +166,12 @@ public class l2_collisionss : MonoBehaviour
 		}
 		else
 		{
-			this.a10 = this.a10;
 			Debug.Log("score" + this.a10);
 		}
-		// The total is rebuilt from all ten counters on every collision, so n is always their sum,
-		// e.g. three pickups give 30.
-		l2_collisionss.n = this.a1 + this.a2 + this.a3 + this.a4 + this.a5 + this.a6 + this.a7 + this.a8 + this.a9 + this.a10;
-		Debug.Log("score" + l2_collisionss.n);
+		// The total is rebuilt from all ten counters on every collision, so total_score is always
+		// their sum, e.g. three pickups give 30.
+		l2_collisionss.total_score = this.a1 + this.a2 + this.a3 + this.a4 + this.a5 + this.a6 + this.a7 + this.a8 + this.a9 + this.a10;
+		Debug.Log("score" + l2_collisionss.total_score);
 	}
 	
 	public virtual void  OnGUI ()
@@ -192,7 +182,7 @@ public class l2_collisionss : MonoBehaviour
 			GUI.skin = abc;
 			// Positions are fractions of half the screen, e.g. x at 0.745 of the width, so the
 			// label scales with resolution.
-			GUI.Label(new Rect(Screen.width / 2 * 1.49F,Screen.height / 2 * 0.1F,Screen.width / 2 * 0.1F,Screen.height / 2 * 0.2F),"Score  " + l2_collisionss.n, score);
+			GUI.Label(new Rect(Screen.width / 2 * 1.49F,Screen.height / 2 * 0.1F,Screen.width / 2 * 0.1F,Screen.height / 2 * 0.2F),"Score  " + l2_collisionss.total_score, score);
 		}
 	}
 	

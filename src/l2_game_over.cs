@@ -90,7 +90,7 @@ public class l2_game_over : MonoBehaviour
 				l2_GUI_btn.gass_bool = true;
 				l2_GUI_btn.brack_bool = true;
 				l2_GUI_btn.last = false;
-				l2_object_up.abc = false;
+				l2_object_up.lift_cargo = false;
 				l2_object_up.start_game = false;
 				l2_particlesystem.particle = false;
 			}

@@ -10,7 +10,7 @@ public class l2_object_up : MonoBehaviour
 		// can be touched again.
 		start_game = false;
 		// GameObject.Find returns only active objects, so obj1 to obj10 must be active at Start
-		// for Update to reach them once abc is set.
+		// for Update to reach them once lift_cargo is set.
 		obj1 = GameObject.Find("obj1");
 		obj2 = GameObject.Find("obj2");
 		obj3 = GameObject.Find("obj3");
@@ -26,9 +26,9 @@ public class l2_object_up : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// l2_timer raises abc when its countdown ends. From then on every object steps toward the
+		// l2_timer raises lift_cargo when its countdown ends. From then on every object steps toward the
 		// same fixed point by at most speed units per frame, with no deltaTime scaling.
-		if (abc)
+		if (lift_cargo)
 		{
 			obj1.transform.position = Vector3.MoveTowards(obj1.transform.position, new Vector3(-1472.63f, 12.09959f, -59.15037f), speed);
 			// Gravity is switched off so the body does not fall while it is being moved.
@@ -117,7 +117,7 @@ public class l2_object_up : MonoBehaviour
 	public GameObject obj10;
 	public float speed;
 	[NonSerialized()]
-	public static bool abc;
+	public static bool lift_cargo;
 	[NonSerialized()]
 	public static bool start_game;
 }

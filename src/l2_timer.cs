@@ -63,7 +63,7 @@ public class l2_timer : MonoBehaviour
 		if (currentTime == 0)
 		{
 			UnityEngine.Debug.Log("robin//////////////////////////////////////////xcxcvvc" + currentTime);
-			l2_object_up.abc = true;
+			l2_object_up.lift_cargo = true;
 			timesup = true;
 			yield return new WaitForSeconds(4);
 			Application.LoadLevel("replay2");

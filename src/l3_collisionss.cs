@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Each pickup objN hit hides it and adds 10 to aN; n, the sum, is the static score the end screen
-/// reads.
+/// Each pickup objN hit hides it and adds 10 to aN; total_score, the sum, is the static score the
+/// end screen reads.
 /// </summary>
 [Serializable]
 public class l3_collisionss : MonoBehaviour
@@ -51,7 +51,7 @@ public class l3_collisionss : MonoBehaviour
 	public int a10;
 
 	[NonSerialized]
-	public static int n;
+	public static int total_score;
 
 	public GUISkin abc;
 
@@ -79,7 +79,7 @@ public class l3_collisionss : MonoBehaviour
 		a10 = 0;
 		// Statics keep their value across scene loads, so the score is reset here on each level
 		// start.
-		n = 0;
+		total_score = 0;
 	}
 
 	public virtual void Update()
@@ -190,8 +190,8 @@ public class l3_collisionss : MonoBehaviour
 			Debug.Log("score" + a10);
 		}
 		// Totals are recomputed after every collision, e.g. three pickups give 30.
-		n = a1 + a2 + a3 + a4 + a5 + a6 + a7 + a8 + a9 + a10;
-		Debug.Log("score" + n);
+		total_score = a1 + a2 + a3 + a4 + a5 + a6 + a7 + a8 + a9 + a10;
+		Debug.Log("score" + total_score);
 	}
 
 	public virtual void OnGUI()
@@ -200,7 +200,7 @@ public class l3_collisionss : MonoBehaviour
 		if (l3_timer.progressbar)
 		{
 			GUI.skin = abc;
-			GUI.Label(new Rect(Screen.width / 2 * 1.49f, Screen.height / 2 * 0.1f, Screen.width / 2 * 0.1f, Screen.height / 2 * 0.2f), "Score   " + n, score);
+			GUI.Label(new Rect(Screen.width / 2 * 1.49f, Screen.height / 2 * 0.1f, Screen.width / 2 * 0.1f, Screen.height / 2 * 0.2f), "Score   " + total_score, score);
 		}
 	}
 

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Loading spot: when the truck touches it, the timer starts; once the timer sets abc, the ten
-/// cargo objects float to one fixed point.
+/// Loading spot: when the truck touches it, the timer starts; once the timer sets lift_cargo, the
+/// ten cargo objects float to one fixed point.
 /// </summary>
 public class l3_object_up : MonoBehaviour 
 {
@@ -12,10 +12,10 @@ public class l3_object_up : MonoBehaviour
 	public GameObject obj1,obj2,obj3,obj4,obj5,obj6,obj7,obj8,obj9,obj10;
 	public float speed;
 	/// <summary>
-	/// abc and start_game are static, so they outlive a scene load and must be cleared by whoever
-	/// reloads the level.
+	/// lift_cargo and start_game are static, so they outlive a scene load and must be cleared by
+	/// whoever reloads the level.
 	/// </summary>
-	public static bool abc;
+	public static bool lift_cargo;
 	public static bool start_game;
 	
 
@@ -44,7 +44,7 @@ public class l3_object_up : MonoBehaviour
 	{
 		// speed is a distance per frame, not per second, so the move rate depends on the frame
 		// rate; at speed 0.5 and 60 frames a second each object covers 30 units a second.
-		if (abc)
+		if (lift_cargo)
 		{
 			
 			

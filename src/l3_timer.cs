@@ -90,7 +90,7 @@ public class l3_timer : MonoBehaviour {
 		
 		if (currentTime == 0) {
 			Debug.Log("velko//////////////////////////////////////////xcxcvvc"+currentTime);
-			l3_object_up.abc = true;
+			l3_object_up.lift_cargo = true;
 			timesup = true;	
 			// The four-second wait gives the cargo time to float up before the scene changes.
 			yield return new WaitForSeconds (4);	

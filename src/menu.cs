@@ -95,7 +95,7 @@ car_controll_script.freez=false;
 			GUI_btn.gass_bool=true;
 GUI_btn.brack_bool=true;
 		GUI_btn.last=false;
-			object_up.abc=false;
+			object_up.lift_cargo=false;
 			object_up.start_game=false;
 			particlesystem.particle=false;
 			

@@ -18,7 +18,7 @@ public class object_up : MonoBehaviour {
 	/// <summary>
 	/// Static so game_over can clear it on replay; Start never resets it.
 	/// </summary>
-	public static bool abc;
+	public static bool lift_cargo;
 	public static bool start_game;
 	public  virtual void Start () {
 		start_game = false;
@@ -37,7 +37,7 @@ public class object_up : MonoBehaviour {
 	}
 	
 	public  virtual void Update () {
-		if (abc == true)
+		if (lift_cargo == true)
 		{
 			// speed is the step per frame, not per second, so the pull rate depends on frame rate;
 			// a piece stops once it reaches the target.

@@ -37,7 +37,7 @@ public class replay1 : MonoBehaviour {
 			GUI.skin = buttoncolor;
 			// On a 1280x720 screen this box sits at x 486.4, y 208.8 and measures 339.2 by 54;
 			// each following button is 0.2 of the screen height lower.
-			if(GUI.Button (new Rect (Screen.width/2*0.76f, Screen.height/2*0.58f,  Screen.width/2*0.53f, Screen.height/2*0.15f),"Your Score:  " + collisionss.n))
+			if(GUI.Button (new Rect (Screen.width/2*0.76f, Screen.height/2*0.58f,  Screen.width/2*0.53f, Screen.height/2*0.15f),"Your Score:  " + collisionss.total_score))
 			{}
 		}
 		
@@ -57,7 +57,7 @@ public class replay1 : MonoBehaviour {
 				GUI_btn.gass_bool = true;
 				GUI_btn.brack_bool = true;
 				GUI_btn.last = false;
-				object_up.abc = false;
+				object_up.lift_cargo = false;
 				object_up.start_game = false;
 
 				particlesystem.particle = false;
@@ -88,7 +88,7 @@ public class replay1 : MonoBehaviour {
 				l2_GUI_btn.gass_bool = true;
 				l2_GUI_btn.brack_bool = true;
 				l2_GUI_btn.last = false;
-				l2_object_up.abc = false;
+				l2_object_up.lift_cargo = false;
 				l2_object_up.start_game = false;
 
 				l2_particlesystem.particle = false;
@@ -107,7 +107,7 @@ public class replay1 : MonoBehaviour {
 	public virtual void manage () {
 		// Only a score of exactly 0 hides Next Level; any other value, including a negative one,
 		// shows it.
-		if (collisionss.n == 0) {
+		if (collisionss.total_score == 0) {
 			first = true;
 			second = true;
 			third = false;

@@ -40,7 +40,7 @@ public class replay2 : MonoBehaviour
 			// Sizes are fractions of half the screen: on 1280x720 each button sits at x 486 and is
 			// 339 wide and 54 high.
 			GUI.skin=buttoncolor;
-			if(GUI.Button(new Rect(Screen.width / 2  * 0.76f, Screen.height / 2 * 0.58f, Screen.width / 2 * 0.53f , Screen.height / 2 * 0.15f), "Your Score:  " + l2_collisionss.n))
+			if(GUI.Button(new Rect(Screen.width / 2  * 0.76f, Screen.height / 2 * 0.58f, Screen.width / 2 * 0.53f , Screen.height / 2 * 0.15f), "Your Score:  " + l2_collisionss.total_score))
 		{
 			}
 		}
@@ -59,7 +59,7 @@ public class replay2 : MonoBehaviour
 				l2_GUI_btn.gass_bool=true;
 				l2_GUI_btn.brack_bool=true;
 				l2_GUI_btn.last=false;
-				l2_object_up.abc=false;
+				l2_object_up.lift_cargo=false;
 				l2_object_up.start_game=false;
 				l2_particlesystem.particle=false;
 				l2_audio_with_fire_sound.fire_audio_bool=false;
@@ -83,7 +83,7 @@ public class replay2 : MonoBehaviour
 				l3_GUI_btn.gass_bool=true;
 				l3_GUI_btn.brack_bool=true;
 				l3_GUI_btn.last=false;
-				l3_object_up.abc=false;
+				l3_object_up.lift_cargo=false;
 				l3_object_up.start_game=false;
 				l3_particlesystem.particle=false;
 				l3_audio_with_fire_sound.fire_audio_bool=false;
@@ -100,7 +100,7 @@ public class replay2 : MonoBehaviour
 	public virtual void manage()
 	{
 		// A score of zero allows only a replay, not the next level.
-		if(l2_collisionss.n == 0)
+		if(l2_collisionss.total_score == 0)
 		{
 			first=true;
 			second=true;

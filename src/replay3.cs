@@ -45,7 +45,7 @@ public class replay3 : MonoBehaviour
 			GUI.skin = buttoncolor;
 			// Button used only as a label; clicking it does nothing. Rect sizes are fractions of
 			// half the screen, e.g. x = 0.38 of width.
-			if (GUI.Button(new Rect(Screen.width / 2 * 0.76f, Screen.height / 2 * 0.58f, Screen.width / 2 * 0.53f, Screen.height / 2 * 0.15f), "Your Score:  " + l3_collisionss.n))
+			if (GUI.Button(new Rect(Screen.width / 2 * 0.76f, Screen.height / 2 * 0.58f, Screen.width / 2 * 0.53f, Screen.height / 2 * 0.15f), "Your Score:  " + l3_collisionss.total_score))
 			{
 			}
 		}
@@ -63,7 +63,7 @@ public class replay3 : MonoBehaviour
 				l3_GUI_btn.gass_bool = true;
 				l3_GUI_btn.brack_bool = true;
 				l3_GUI_btn.last = false;
-				l3_object_up.abc = false;
+				l3_object_up.lift_cargo = false;
 				l3_object_up.start_game = false;
 				l3_particlesystem.particle = false;
 				l3_audio_with_fire_sound.fire_audio_bool = false;
@@ -88,7 +88,7 @@ public class replay3 : MonoBehaviour
 				GUI_btn.gass_bool = true;
 				GUI_btn.brack_bool = true;
 				GUI_btn.last = false;
-				object_up.abc = false;
+				object_up.lift_cargo = false;
 				object_up.start_game = false;
 				particlesystem.particle = false;
 				audio_with_fire_sound.fire_audio_bool = false;
@@ -104,7 +104,7 @@ public class replay3 : MonoBehaviour
 	public virtual void manage()
 	{
 		// A score of zero means nothing was collected, so the next level is withheld.
-		if (l3_collisionss.n == 0)
+		if (l3_collisionss.total_score == 0)
 		{
 			first = true;
 			second = true;

@@ -121,7 +121,7 @@ public class stone_down : MonoBehaviour {
 				l3_GUI_btn.gass_bool = true;
 				l3_GUI_btn.brack_bool = true;
 				l3_GUI_btn.last = false;
-				l3_object_up.abc = false;
+				l3_object_up.lift_cargo = false;
 				l3_object_up.start_game = false;
 				l3_particlesystem.particle = false;
 				

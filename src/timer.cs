@@ -91,7 +91,7 @@ public class timer : MonoBehaviour
 		if(currentTime == 0)
 		{
 			Debug.Log("jorn//////////////////////////////////////////xcxcvvc"+currentTime);
-			object_up.abc=true;
+			object_up.lift_cargo=true;
 			timer.timesup=true;
 			yield return new WaitForSeconds(4);
 			Application.LoadLevel("replay1");

@@ -242,9 +242,9 @@ public class LevelTests : Game
 		};
 		Load(level);
 		Run("hit " + Truck_ + " \"loading spot\"", "frames 148");
-		Assert.Equal(false, Static(objectUp, "abc"));
+		Assert.Equal(false, Static(objectUp, "lift_cargo"));
 		Run("frames 2");
-		Assert.Equal(true, Static(objectUp, "abc"));
+		Assert.Equal(true, Static(objectUp, "lift_cargo"));
 	}
 
 	[Theory]

@@ -29,11 +29,11 @@ public class ScreenTests : Game
 		Load("menu");
 		GUI_btn.last = true;
 		timer.progressbar = true;
-		object_up.abc = true;
+		object_up.lift_cargo = true;
 		particlesystem.particle = true;
 		Click("play");
 		Assert.Equal("DemoAndroid", Application.loadedLevelName);
-		Assert.False(GUI_btn.last || timer.progressbar || object_up.abc || particlesystem.particle);
+		Assert.False(GUI_btn.last || timer.progressbar || object_up.lift_cargo || particlesystem.particle);
 		Run("frames 1", "touch gass Stationary", "frames 1");
 		Assert.Equal(14, Wheel().motorTorque);
 
@@ -82,7 +82,7 @@ public class ScreenTests : Game
 	[InlineData("replay3", "l3_", "l3_DemoAndroid", "", "DemoAndroid")]
 	public void Results_screen_shows_the_score_replays_or_goes_on_with_statics_reset_and_hides_next_level_at_zero(string screen, string p, string level, string next, string nextLevel)
 	{
-		Static(p + "collisionss", "n", 30);
+		Static(p + "collisionss", "total_score", 30);
 		Load(screen);
 		Assert.Equal("Your Score:  30", Drawn("buttoncolor")[0].text);
 		Static(p + "GUI_btn", "last", true);
@@ -94,13 +94,13 @@ public class ScreenTests : Game
 
 		Load(screen);
 		Static(next + "GUI_btn", "last", true);
-		Static(next + "object_up", "abc", true);
+		Static(next + "object_up", "lift_cargo", true);
 		Click("buttoncolor", "Next Level");
 		Assert.Equal(nextLevel, Application.loadedLevelName);
 		Assert.Equal(false, Static(next + "GUI_btn", "last"));
-		Assert.Equal(false, Static(next + "object_up", "abc"));
+		Assert.Equal(false, Static(next + "object_up", "lift_cargo"));
 
-		Static(p + "collisionss", "n", 0);
+		Static(p + "collisionss", "total_score", 0);
 		Load(screen);
 		Assert.Equal(new[] { "Your Score:  0", "Play Again" }, System.Array.ConvertAll(Drawn("buttoncolor"), d => d.text));
 		Run("key escape", "frames 1");
