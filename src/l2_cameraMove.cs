@@ -22,7 +22,7 @@ public class l2_cameraMove : MonoBehaviour
 		// Static flag, so it is reset here on every scene load and stays shared by every instance
 		// of this script.
 		l2_cameraMove.SmoothLookAt_stop = false;
-		this.player = (GameObject.Find("dineshki gadi").transform);
+		this.player = GameObject.Find("dineshki gadi").transform;
 		// Offset is captured once at load; the raycast range below depends on where the camera
 		// sits relative to the car at that moment.
 		this.relCameraPos = this.transform.position - this.player.position;

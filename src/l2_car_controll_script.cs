@@ -32,15 +32,15 @@ public class l2_car_controll_script : MonoBehaviour
 	public virtual void  Start ()
 	{
 		this.WheelScriptAndroid1 = (WheelScriptAndroid1) this.transform.root.gameObject.GetComponent("WheelScriptAndroid1");
-		this.plane = (GameObject.Find("plane11"));
-		this.polySurface11 = (GameObject.Find("polySurface11"));
-		this.polySurface22 = (GameObject.Find("polySurface22"));
-		this.polySurface33 = (GameObject.Find("polySurface33"));
-		this.polySurface44 = (GameObject.Find("polySurface44"));
-		this.WheelFLt = (GameObject.Find("WheelFLt"));
-		this.WheelFRt = (GameObject.Find("WheelFRt"));
-		this.WheelRLt = (GameObject.Find("WheelRLt"));
-		this.WheelRRt = (GameObject.Find("WheelRRt"));
+		this.plane = GameObject.Find("plane11");
+		this.polySurface11 = GameObject.Find("polySurface11");
+		this.polySurface22 = GameObject.Find("polySurface22");
+		this.polySurface33 = GameObject.Find("polySurface33");
+		this.polySurface44 = GameObject.Find("polySurface44");
+		this.WheelFLt = GameObject.Find("WheelFLt");
+		this.WheelFRt = GameObject.Find("WheelFRt");
+		this.WheelRLt = GameObject.Find("WheelRLt");
+		this.WheelRRt = GameObject.Find("WheelRRt");
 		this.drag_value = 10F;
 		// Drag is reapplied every frame in Update, so changing drag_value at runtime takes effect
 		// on the next frame.

@@ -14,8 +14,8 @@ public class l2_collision : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.cube = (GameObject.Find("Cube_collide"));
-		this.cubes = (GameObject.Find("plane11"));
+		this.cube = GameObject.Find("Cube_collide");
+		this.cubes = GameObject.Find("plane11");
 	}
 	
 	public virtual void  Update ()

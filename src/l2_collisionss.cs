@@ -35,16 +35,16 @@ public class l2_collisionss : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.obj1 = (GameObject.Find("obj1"));
-		this.obj2 = (GameObject.Find("obj2"));
-		this.obj3 = (GameObject.Find("obj3"));
-		this.obj4 = (GameObject.Find("obj4"));
-		this.obj5 = (GameObject.Find("obj5"));
-		this.obj6 = (GameObject.Find("obj6"));
-		this.obj7 = (GameObject.Find("obj7"));
-		this.obj8 = (GameObject.Find("obj8"));
-		this.obj9 = (GameObject.Find("obj9"));
-		this.obj10 = (GameObject.Find("obj10"));
+		this.obj1 = GameObject.Find("obj1");
+		this.obj2 = GameObject.Find("obj2");
+		this.obj3 = GameObject.Find("obj3");
+		this.obj4 = GameObject.Find("obj4");
+		this.obj5 = GameObject.Find("obj5");
+		this.obj6 = GameObject.Find("obj6");
+		this.obj7 = GameObject.Find("obj7");
+		this.obj8 = GameObject.Find("obj8");
+		this.obj9 = GameObject.Find("obj9");
+		this.obj10 = GameObject.Find("obj10");
 		this.a1 = 0;
 		this.a2 = 0;
 		this.a3 = 0;

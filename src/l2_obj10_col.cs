@@ -12,7 +12,7 @@ public class l2_obj10_col : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.obj10 = (GameObject.Find("obj10"));
+		this.obj10 = GameObject.Find("obj10");
 	}
 	
 	public virtual void  Update ()

@@ -12,7 +12,7 @@ public class l2_obj1_col : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.obj1 = (GameObject.Find("obj1"));
+		this.obj1 = GameObject.Find("obj1");
 	}
 	
 	public virtual void  Update ()

@@ -12,7 +12,7 @@ public class l2_obj2_col : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.obj2 = (GameObject.Find("obj2"));
+		this.obj2 = GameObject.Find("obj2");
 	}
 	
 	public virtual void  Update ()

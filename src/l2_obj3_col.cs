@@ -12,7 +12,7 @@ public class l2_obj3_col : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.obj3 = (GameObject.Find("obj3"));
+		this.obj3 = GameObject.Find("obj3");
 	}
 	
 	public virtual void  Update ()

@@ -12,7 +12,7 @@ public class l2_obj4_col : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.obj4 = (GameObject.Find("obj4"));
+		this.obj4 = GameObject.Find("obj4");
 	}
 	
 	public virtual void  Update ()

@@ -12,7 +12,7 @@ public class l2_obj5_col : MonoBehaviour
 	
 	public virtual void  Start ()
 	{
-		this.obj5 = (GameObject.Find("obj5"));
+		this.obj5 = GameObject.Find("obj5");
 	}
 	
 	public virtual void  Update ()
