@@ -18,7 +18,7 @@ public class l2_timer : MonoBehaviour
 		// second, so the reset happens first.
 		currentTime = allowedTime;
 		UpdateTimerText();
-		StartCoroutine_Auto(TimerTick());
+		StartCoroutine(TimerTick());
 	}
 
 	public virtual void OnGUI()

@@ -74,7 +74,6 @@ public virtual void  sound_save ( int  sound_save    ){
  
 public virtual void OnGUI(){
 
-	bool mk = true;
 		GUI.skin = bg;
 		GUI.Box (new Rect (0, 0,  Screen.width, Screen.height), "");
 
@@ -133,7 +132,7 @@ GUI_btn.brack_bool=true;
 						if (GUI.Button (new Rect (Screen.width / 2 * 1.75f, Screen.height / 2 *0.1f, Screen.width / 2 *0.15f, Screen.height / 2 *0.18f), "")) {
 				
 				
-							if (AudioListener.pause == mk)				
+							if (AudioListener.pause)				
 								AudioListener.pause = false;
 
 				sound_save(0);

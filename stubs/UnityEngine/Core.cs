@@ -191,7 +191,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Only a value to hold: no job reads a rotation the scripts compute.</summary>
+	/// <summary>Only a value to hold: nothing reads a rotation the scripts compute.</summary>
 	public struct Quaternion
 	{
 		public float x, y, z, w;

@@ -133,11 +133,6 @@ namespace UnityEngine
 		{
 			return Engine.StartRoutine(this, routine);
 		}
-
-		public Coroutine StartCoroutine_Auto(IEnumerator routine)
-		{
-			return Engine.StartRoutine(this, routine);
-		}
 	}
 
 	public class Transform : Component
